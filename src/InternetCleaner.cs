@@ -424,7 +424,7 @@ namespace ALREZO
             // This creates the Shell COM object late-bound through its CLSID. Calls on it are
             // resolved at run time through Microsoft.CSharp, so a missing member fails only when
             // it is called. Nothing here catches exceptions, so a COM failure goes to the caller.
-            dynamic Shell = Activator.CreateInstance(Type.GetTypeFromCLSID(CLSID_Shell));
+            dynamic Shell = new Shell32.Shell();
             dynamic folder = Shell.NameSpace(32);  //#32=IE Cache
 
             dynamic folderItems = folder.Items();
@@ -494,7 +494,7 @@ namespace ALREZO
             List<ALREZO.INTERNETDATA> errors = new List<ALREZO.INTERNETDATA>();
 
 
-            dynamic Shell = Activator.CreateInstance(Type.GetTypeFromCLSID(CLSID_Shell));
+            dynamic Shell = new Shell32.Shell();
             dynamic folder = Shell.NameSpace(33);  //#33=IE Cookies
 
             dynamic folderItems = folder.Items();

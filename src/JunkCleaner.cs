@@ -174,7 +174,7 @@ namespace ALREZO
             List<JUNKDATA> files = new List<JUNKDATA>();
             // Shell namespace 10 is the Recycle Bin. Each item's Path and Size come from
             // FolderItem2 and are reported as they are.
-            dynamic shell = Activator.CreateInstance(Type.GetTypeFromCLSID(CLSID_Shell));
+            dynamic shell = new Shell32.Shell();
             dynamic bin = shell.NameSpace(10);
             dynamic binItems = bin.Items();
             int nCnt = 0;
@@ -247,7 +247,7 @@ namespace ALREZO
             List<JUNKDATA> files1 = enumerateLNKFiles(sFile1, SECTION_PROGSHORTCUTS);
             List<JUNKDATA> files2 = enumerateLNKFiles(sFile2, SECTION_PROGSHORTCUTS);
 
-            dynamic shell = Activator.CreateInstance(Type.GetTypeFromCLSID(CLSID_Shell));
+            dynamic shell = new Shell32.Shell();
             foreach (JUNKDATA data in files1)
             {
                 string itemPath = Path.GetFullPath(data.path);

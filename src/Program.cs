@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Microsoft.Win32;
 
-using Syroot.KnownFolders;
 
 namespace ALREZO
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Syroot.KnownFolders;
 using Ionic.Zip;
 using System.Net;
 
