@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -63,6 +65,26 @@ namespace ALREZO.Tests
         {
             main.mMinToTray = false;
             main.Close();
+        }
+
+        // While the returned timer runs, every message box that opens is answered with the button
+        // of that text ("OK", "Yes", "No"), and its message is added to texts.
+        public static System.Windows.Forms.Timer AnswerMessageBoxes(string button, List<string> texts)
+        {
+            System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 100 };
+            watch.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                    {
+                        texts.Add(Get<string>(f, "msgbox_text"));
+                        f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+                    }
+                }
+            };
+            watch.Start();
+            return watch;
         }
 
         public static T Get<T>(object o, string field)
