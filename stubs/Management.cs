@@ -90,7 +90,9 @@ namespace System.Management
             ManagementObject os = new ManagementObject();
             os["Caption"] = release.ContainsKey("PRETTY_NAME") ? release["PRETTY_NAME"].Trim('"') : Environment.OSVersion.ToString();
             os["OSArchitecture"] = Environment.Is64BitOperatingSystem ? "64-bit" : "32-bit";
-            os["InstallDate"] = ManagementDateTimeConverter.ToDmtfDateTime(Directory.GetCreationTime("/"));
+            // /etc/machine-id is written when the system is installed; Linux keeps no creation time
+            // for "/", whose change time Mono reports instead moves with every entry made there.
+            os["InstallDate"] = ManagementDateTimeConverter.ToDmtfDateTime(File.Exists("/etc/machine-id") ? File.GetLastWriteTime("/etc/machine-id") : Directory.GetCreationTime("/"));
             os["RegisteredUser"] = Environment.UserName;
             os["SerialNumber"] = File.Exists("/etc/machine-id") ? File.ReadAllText("/etc/machine-id").Trim() : "";
             os["TotalVisibleMemorySize"] = kiloBytes(mem, "MemTotal");
