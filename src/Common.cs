@@ -994,7 +994,7 @@ namespace ALREZO
                 uint cache2 = (uint)instance["L2CacheSize"];
                 uint cache3 = (uint)instance["L3CacheSize"];
                 // MaxClockSpeed is reported by WMI in megahertz.
-                sysdeviceinfo.frequency = freq.ToString() + " Hz";
+                sysdeviceinfo.frequency = freq.ToString() + " MHz";
                 sysdeviceinfo.cache2 = cache2.ToString() + "Kb";
                 sysdeviceinfo.cache3 = cache3.ToString() + "Kb";
             }
