@@ -442,6 +442,8 @@ namespace ALREZO
                 mFrmWindowsTools.AutoScroll = true;
             }
 
+            restoreMiddlePanel();
+            showLB(true);
             normalizeLBButtons();
             lblHorizLine.Visible = true;
             lblVersion.Visible = true;
@@ -481,6 +483,8 @@ namespace ALREZO
                 btnPremium.Visible = true;
             }
 
+            restoreMiddlePanel();
+            showLB(true);
             normalizeLBButtons();
             mCurrentPanel = (int)PANELS.SYSTEM_INFO;
 
@@ -547,6 +551,8 @@ namespace ALREZO
                 btnPremium.Visible = true;
             }
 
+            restoreMiddlePanel();
+            showLB(true);
             panelMain.Controls.Add(mFrmAbout);
             mFrmAbout.init();
             mFrmAbout.Show();
