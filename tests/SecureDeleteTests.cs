@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ALREZO.Tests
+{
+    public class SecureDeleteTests
+    {
+        [Fact]
+        public void ShredOverwritesTheBytesBeforeDeletingAndReportsAVanishedFile()
+        {
+            Harness.OnUiThread(() =>
+            {
+                string dir = Path.Combine(Path.GetTempPath(), "shred-test");
+                Directory.CreateDirectory(dir);
+                string file = Path.Combine(dir, "secret.txt");
+                string link = Path.Combine(dir, "secret.link");
+                string vanished = Path.Combine(dir, "vanished.txt");
+                byte[] original = new byte[4096];
+                File.WriteAllBytes(file, original);
+                // A second name for the same bytes outlives the delete and shows what was written
+                // over them.
+                Process.Start(new ProcessStartInfo("ln", "\"" + file + "\" \"" + link + "\"") { UseShellExecute = false }).WaitForExit();
+
+                frmMain main = Harness.StartMain("");
+                Harness.Get<Button>(main.mFrmHome, "btnSecureDelete").PerformClick();
+                ListBox files = Harness.Get<ListBox>(main.mFrmSecureDelete, "lstFiles");
+                files.Items.Add(file);
+                files.Items.Add(vanished);
+                List<string> texts = new List<string>();
+                Timer answer = Harness.AnswerMessageBoxes("OK", texts);
+                Harness.Get<Button>(main.mFrmSecureDelete, "btnShred").PerformClick();
+                answer.Stop();
+                string error = Common.getError();
+                Harness.CloseMain(main);
+
+                Assert.False(File.Exists(file));
+                byte[] written = File.ReadAllBytes(link);
+                Assert.Equal(original.Length, written.Length);
+                Assert.NotEqual(original, written);
+                Assert.NotEqual("", error);
+                Assert.Equal(new[] { "1 file(s) shredded.\n" + vanished + ": " + error }, texts);
+                Assert.Equal(new[] { vanished }, files.Items.Cast<string>());
+                Directory.Delete(dir, true);
+            });
+        }
+    }
+}
