@@ -155,14 +155,14 @@ namespace ALREZO
                 string strPath = Convert.ToString(dgvProgs.Rows[intIndex].Cells[1].Value);
                 if (strPath != null && strPath != "")
                 {
-                    // A command that starts with a quote is handed whole to Process.Start, which
-                    // on .NET Framework goes through the shell by default.
+                    // A command that starts with a quote is split at its closing quote into the
+                    // program and its arguments, and started through the shell.
                     if (strPath.StartsWith("\""))
                     {
                         ((frmMain)this.Parent.Parent).mLogger.logInfo("subfrmProgramUnInst - btnUninstall_Click() " + strPath);
                         try
                         {
-                            System.Diagnostics.Process.Start(strPath);
+                            System.Diagnostics.Process.Start(strPath.Substring(1, strPath.IndexOf('"', 1) - 1), strPath.Substring(strPath.IndexOf('"', 1) + 1));
                         }
                         catch (Exception ex)
                         {
@@ -371,6 +371,7 @@ namespace ALREZO
             this.label1.Size = new Size(263, 16);
             this.label1.TabIndex = 21;
             this.label1.Text = "ADD/Remove WINDOWS COMPONENTS";
+            this.label1.Click += new EventHandler(this.btnAddRemove_Click);
             // 
             // btnUninstall
             // 
