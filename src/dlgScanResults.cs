@@ -159,7 +159,6 @@ namespace ALREZO
             // Each page starts from an empty grid. Paging and reloading both come through here.
             dgvResults.Rows.Clear();
 
-            string hive = "";
             int rowCount = 0;
             // The total comes from the scanner's own count and is used for the paging buttons and
             // the title. It is not taken from the lists walked below.
@@ -184,7 +183,7 @@ namespace ALREZO
                         // items 1 to 500 are skipped and items 501 to 1000 fill the page.
                         if (++rowCount > mStartingGridRow)
                         {
-                            hive = RegistryScanner.hiveToShortString(item.hive);
+                            string hive = RegistryScanner.hiveToShortString(item.hive);
 
                             // This lambda runs on a worker thread, so each grid change is queued
                             // to the UI thread with BeginInvoke. The rows appear in queue order,
@@ -223,7 +222,7 @@ namespace ALREZO
                     {
                         if (++rowCount > mStartingGridRow)
                         {
-                            hive = RegistryScanner.hiveToShortString(item.hive);
+                            string hive = RegistryScanner.hiveToShortString(item.hive);
 
                             BeginInvoke(new Action(() =>
                             {
@@ -253,7 +252,7 @@ namespace ALREZO
                     {
                         if (++rowCount > mStartingGridRow)
                         {
-                            hive = RegistryScanner.hiveToShortString(item.hive);
+                            string hive = RegistryScanner.hiveToShortString(item.hive);
 
                             BeginInvoke(new Action(() =>
                             {
@@ -283,7 +282,7 @@ namespace ALREZO
                     {
                         if (++rowCount > mStartingGridRow)
                         {
-                            hive = RegistryScanner.hiveToShortString(item.hive);
+                            string hive = RegistryScanner.hiveToShortString(item.hive);
 
                             BeginInvoke(new Action(() =>
                             {
@@ -313,7 +312,7 @@ namespace ALREZO
                     {
                         if (++rowCount > mStartingGridRow)
                         {
-                            hive = RegistryScanner.hiveToShortString(item.hive);
+                            string hive = RegistryScanner.hiveToShortString(item.hive);
 
                             BeginInvoke(new Action(() =>
                             {
@@ -343,7 +342,7 @@ namespace ALREZO
                     {
                         if (++rowCount > mStartingGridRow)
                         {
-                            hive = RegistryScanner.hiveToShortString(item.hive);
+                            string hive = RegistryScanner.hiveToShortString(item.hive);
 
                             BeginInvoke(new Action(() =>
                             {
@@ -373,7 +372,7 @@ namespace ALREZO
                     {
                         if (++rowCount > mStartingGridRow)
                         {
-                            hive = RegistryScanner.hiveToShortString(item.hive);
+                            string hive = RegistryScanner.hiveToShortString(item.hive);
 
                             BeginInvoke(new Action(() =>
                             {
@@ -403,7 +402,7 @@ namespace ALREZO
                     {
                         if (++rowCount > mStartingGridRow)
                         {
-                            hive = RegistryScanner.hiveToShortString(item.hive);
+                            string hive = RegistryScanner.hiveToShortString(item.hive);
 
                             BeginInvoke(new Action(() =>
                             {
@@ -432,7 +431,7 @@ namespace ALREZO
                     {
                         if (++rowCount > mStartingGridRow)
                         {
-                            hive = RegistryScanner.hiveToShortString(item.hive);
+                            string hive = RegistryScanner.hiveToShortString(item.hive);
 
                             BeginInvoke(new Action(() =>
                             {
@@ -462,7 +461,7 @@ namespace ALREZO
                     {
                         if (++rowCount > mStartingGridRow)
                         {
-                            hive = RegistryScanner.hiveToShortString(item.hive);
+                            string hive = RegistryScanner.hiveToShortString(item.hive);
 
                             BeginInvoke(new Action(() =>
                             {
@@ -492,7 +491,7 @@ namespace ALREZO
                     {
                         if (++rowCount > mStartingGridRow)
                         {
-                            hive = RegistryScanner.hiveToShortString(item.hive);
+                            string hive = RegistryScanner.hiveToShortString(item.hive);
 
                             BeginInvoke(new Action(() =>
                             {
