@@ -341,7 +341,7 @@ namespace ALREZO
             String[] arrSubKeyNames = pKey.GetSubKeyNames();
             foreach (String s in arrSubKeyNames)
             {
-                String sKey = path + "\\" + s;
+                String sKey = path == "" ? s : path + "\\" + s;
                 enumerateKeysForDeepScan(key, sKey, ref lstData, skipMicrosoft);
             }
         }
@@ -378,7 +378,7 @@ namespace ALREZO
                 try
                 {
                     // pKey is reused for each child. A child that fails to open is skipped.
-                    pKey = key.OpenSubKey(path + "\\" + s);
+                    pKey = key.OpenSubKey(path == "" ? s : path + "\\" + s);
                 }
                 catch (Exception) { continue; }
                 if (pKey != null)
@@ -1085,13 +1085,14 @@ namespace ALREZO
             {
                 if (item.error == 1)
                 {
-                    String hash = getHashForItem(item);
+                    KEYDATA newItem = item;
+                    // The full path is rebuilt here because the walker stored only the
+                    // extension name. The hash is taken on the full path, which is what an
+                    // ignored item holds.
+                    newItem.path = basePath + "\\" + item.path;
+                    String hash = getHashForItem(newItem);
                     if (mDictIgnore.ContainsKey(hash) == false && mUserDictIgnore.ContainsKey(hash) == false)
                     {
-                        KEYDATA newItem = item;
-                        // The full path is rebuilt here because the walker stored only the
-                        // extension name.
-                        newItem.path = basePath + "\\" + item.path;
                         newItem.section = SECTION_FILEEXT;
                         retList.Add(newItem);
                     }
