@@ -60,7 +60,7 @@ namespace ALREZO
             int x = 14;
             int y = 14;
 
-            imgTick1 = new PictureBox();
+            if (imgTick1 == null) imgTick1 = new PictureBox();
             // Parenting to the picture box makes the transparent background show the icon beneath
             // the tick rather than the form.
             imgTick1.Parent = imgRegistry;
@@ -79,7 +79,7 @@ namespace ALREZO
             imgTick1.Width = 16;
             imgTick1.SizeMode = PictureBoxSizeMode.StretchImage;
 
-            imgTick2 = new PictureBox();
+            if (imgTick2 == null) imgTick2 = new PictureBox();
             imgTick2.Parent = imgJunk;
             if (mJunkErrors == 0)
             {
@@ -97,7 +97,7 @@ namespace ALREZO
             imgTick2.Width = 16;
             imgTick2.SizeMode = PictureBoxSizeMode.StretchImage;
 
-            imgTick3 = new PictureBox();
+            if (imgTick3 == null) imgTick3 = new PictureBox();
             imgTick3.Parent = imgInternet;
             if (mInternetErrors == 0)
             {
@@ -208,17 +208,19 @@ namespace ALREZO
                 // Sum of the displayed counts. For example, 134 + 4567 + 20 shows as 4721 Issues.
                 long total = mRegistryErrors + mJunkErrors + mInternetErrors;
                 lblSubtitle.Text = " The Recent Scan has found " + total.ToString() + " Issues in your System.";
+                panelSubtitle.Visible = true;
 
                 btnCleanAll.Text = "FIX NOW";
 
-                // A registered copy hides the prompt. An unregistered copy keeps it visible with
-                // the total filled in.
+                // A registered copy hides the prompt. An unregistered copy shows it with the total
+                // filled in, also after a clean scan hid it.
                 if (((frmMain)Parent.Parent).isAppRegistered())
                 {
                     lblDownloadMsg.Visible = false;
                 }
                 else
                 {
+                    lblDownloadMsg.Visible = true;
                     lblDownloadMsg.Text = " It is recommended to Fix all the " + total.ToString() + " Issues Found in your System.";
                 }
             }
