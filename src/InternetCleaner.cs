@@ -421,9 +421,10 @@ namespace ALREZO
             List<ALREZO.INTERNETDATA> errors = new List<ALREZO.INTERNETDATA>();
 
 
-            // This creates the Shell COM object late-bound through its CLSID. Calls on it are
-            // resolved at run time through Microsoft.CSharp, so a missing member fails only when
-            // it is called. Nothing here catches exceptions, so a COM failure goes to the caller.
+            // This creates the Shell object stand-in (stubs/Shell32.cs): creating the COM object
+            // through CLSID_Shell aborts the Mono runtime. Calls on it are resolved at run time
+            // through Microsoft.CSharp, so a missing member fails only when it is called. Nothing
+            // here catches exceptions, so a Shell failure goes to the caller.
             dynamic Shell = new Shell32.Shell();
             dynamic folder = Shell.NameSpace(32);  //#32=IE Cache
 

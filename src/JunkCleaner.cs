@@ -26,8 +26,8 @@ namespace ALREZO
         public const string SECTION_WINDOWSUPDATESTEMPFOLDER = "Windows Updates Temp Folder";
         private static string mError = null;
         /// <summary>
-        /// CLSID of the Shell.Application COM object, used for the Recycle Bin and for reading
-        /// shortcut targets.
+        /// CLSID of the Shell.Application COM object. Creating it aborts the Mono runtime, so the
+        /// Recycle Bin and shortcut targets come from the Shell stand-in (stubs/Shell32.cs).
         /// </summary>
         static readonly Guid CLSID_Shell = Guid.Parse("13709620-C279-11CE-A49E-444553540000");
         private static frmMain mMainForm = null;
