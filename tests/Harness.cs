@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -17,24 +18,45 @@ namespace ALREZO.Tests
     /// </summary>
     static class Harness
     {
+        // Mono's WindowsFormsSynchronizationContext posts every await continuation to the thread
+        // that first used it, so all bodies run on one STA thread: on a second thread, the code's
+        // awaits (the scan, the fix stages) would never resume.
+        static readonly BlockingCollection<Action> sWork = new BlockingCollection<Action>();
+        static Thread sUiThread;
+
         public static void OnUiThread(Action body)
         {
             Assert.False(string.IsNullOrEmpty(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH")), "run the tests through tests/run");
-            Exception failure = null;
-            Thread t = new Thread(() =>
+            if (sUiThread == null)
             {
-                try
+                sUiThread = new Thread(() =>
                 {
-                    body();
-                }
-                catch (Exception e)
+                    foreach (Action work in sWork.GetConsumingEnumerable())
+                    {
+                        work();
+                    }
+                });
+                sUiThread.IsBackground = true;
+                sUiThread.SetApartmentState(ApartmentState.STA);
+                sUiThread.Start();
+            }
+            Exception failure = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                sWork.Add(() =>
                 {
-                    failure = e;
-                }
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
+                    try
+                    {
+                        body();
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                    done.Set();
+                });
+                done.Wait();
+            }
             if (failure != null)
             {
                 throw new Exception(failure.Message, failure);
