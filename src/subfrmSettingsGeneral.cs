@@ -31,9 +31,9 @@ namespace ALREZO
             // Clear all checkboxes
             foreach (Control f in this.Controls)
             {
-                if (f is CheckBox)
+                if (f is JCS.ToggleSwitch)
                 {
-                    ((CheckBox)f).Checked = false;
+                    ((JCS.ToggleSwitch)f).Checked = false;
                 }
             }
 
