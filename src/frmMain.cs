@@ -667,7 +667,7 @@ namespace ALREZO
                 WindowState = FormWindowState.Minimized;
             }
 
-            if (mParams == "-firstrun")
+            if (mParams == "-firstrun" || mParams == "autostart")
             {
                 mFrmHome.startScan();
             }
