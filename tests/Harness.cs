@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -17,24 +18,47 @@ namespace ALREZO.Tests
     /// </summary>
     static class Harness
     {
+        // Mono's WindowsFormsSynchronizationContext posts every await continuation to one control
+        // made on the first thread that created a control, so all tests share one UI thread.
+        static readonly BlockingCollection<Action> mUiWork = new BlockingCollection<Action>();
+        static Thread mUiThread;
+
         public static void OnUiThread(Action body)
         {
             Assert.False(string.IsNullOrEmpty(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH")), "run the tests through tests/run");
-            Exception failure = null;
-            Thread t = new Thread(() =>
+            lock (mUiWork)
             {
-                try
+                if (mUiThread == null)
                 {
-                    body();
+                    mUiThread = new Thread(() =>
+                    {
+                        foreach (Action work in mUiWork.GetConsumingEnumerable())
+                        {
+                            work();
+                        }
+                    });
+                    mUiThread.IsBackground = true;
+                    mUiThread.SetApartmentState(ApartmentState.STA);
+                    mUiThread.Start();
                 }
-                catch (Exception e)
+            }
+            Exception failure = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                mUiWork.Add(() =>
                 {
-                    failure = e;
-                }
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
+                    try
+                    {
+                        body();
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                    done.Set();
+                });
+                done.Wait();
+            }
             if (failure != null)
             {
                 throw new Exception(failure.Message, failure);
