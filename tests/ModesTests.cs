@@ -44,15 +44,20 @@ namespace ALREZO.Tests
             Harness.CloseMain(main);
         }
 
-        // Runs Program.Main as a second copy: the running copy holds the named mutex.
+        // Runs Program.Main as a second copy: the running copy holds the named mutex. A mutex made
+        // here is closed again with Program's handle on it, so a later Program.Main runs as a first copy.
         static void RunSecondInstance(string arg)
         {
+            Type program = typeof(frmMain).Assembly.GetType("ALREZO.Program");
             bool created;
             using (Mutex running = new Mutex(true, "PCOP22", out created))
             {
-                typeof(frmMain).Assembly.GetType("ALREZO.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] { arg } });
+                program.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] { arg } });
                 if (created)
                 {
+                    FieldInfo handle = program.GetField("mutex", BindingFlags.Static | BindingFlags.NonPublic);
+                    ((Mutex)handle.GetValue(null)).Dispose();
+                    handle.SetValue(null, null);
                     running.ReleaseMutex();
                 }
             }
