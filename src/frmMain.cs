@@ -673,7 +673,7 @@ namespace ALREZO
                 WindowState = FormWindowState.Minimized;
             }
 
-            if (mParams == "-firstrun")
+            if (mParams == "-firstrun" || mParams == "autostart")
             {
                 mFrmHome.startScan();
             }
