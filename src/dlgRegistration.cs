@@ -28,7 +28,7 @@ namespace ALREZO
 
 		private const string URL_DISABLE = "https://api.cleaner-vendor.example/isdisabled.asp?h=jk";
 
-		private const string URL_AUTHENTI = "https://api.cleaner-vendor.example/authenticate.asp?h=";
+		private static readonly string URL_AUTHENTI = System.Configuration.ConfigurationManager.AppSettings["ActivationURL"] ?? "https://api.cleaner-vendor.example/authenticate.asp?h=";
 
 		private bool mInProcess;
 

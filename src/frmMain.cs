@@ -685,7 +685,7 @@ namespace ALREZO
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
-                HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create("https://admin.pccleaner.example/vercheck.asp?tid=std&pid=1");
+                HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["UpdateCheckURL"] ?? "https://admin.pccleaner.example/vercheck.asp?tid=std&pid=1");
 
                 webRequest.Method = "GET";
                 webRequest.Headers.Add("Authorization-Token", "YOUR_AUTH_TOKEN");
@@ -1258,7 +1258,7 @@ namespace ALREZO
 
             await Task.Run(() =>
             {
-                HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create("https://api.admin.pccleaner.example/isdisabled.asp?pid=1&h=" + hash);
+                HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create((System.Configuration.ConfigurationManager.AppSettings["DisabledCheckURL"] ?? "https://api.admin.pccleaner.example/isdisabled.asp?pid=1&h=") + hash);
 
                 webRequest.Method = "GET";
                 webRequest.Headers.Add("Authorization-Token", "YOUR_AUTH_TOKEN");
