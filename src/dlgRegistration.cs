@@ -83,6 +83,7 @@ namespace ALREZO
 				if (response != null)
 				{
 					text4 = new StreamReader(response.GetResponseStream()).ReadToEnd();
+					response.Close();
 				}
 				if (text4.Contains("SUCCESS"))
 				{

@@ -704,6 +704,7 @@ namespace ALREZO
                 {
                     StreamReader s = new StreamReader(webResponse.GetResponseStream());
                     string responseString = s.ReadToEnd();
+                    webResponse.Close();
                     string[] lines = responseString.Split('\n');
                     if (lines.Length < 3)
                     {
@@ -1280,6 +1281,7 @@ namespace ALREZO
                 {
                     StreamReader s = new StreamReader(webResponse.GetResponseStream());
                     responseString = s.ReadToEnd();
+                    webResponse.Close();
 
                     if (responseString == "ERROR")
                     {
