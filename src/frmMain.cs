@@ -547,6 +547,8 @@ namespace ALREZO
                 btnPremium.Visible = true;
             }
 
+            restoreMiddlePanel();
+            showLB(true);
             panelMain.Controls.Add(mFrmAbout);
             mFrmAbout.init();
             mFrmAbout.Show();
