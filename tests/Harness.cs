@@ -25,6 +25,11 @@ namespace ALREZO.Tests
             {
                 try
                 {
+                    // Mono's WindowsFormsSynchronizationContext posts to one control made on the
+                    // first thread that used it, so on a later test's thread awaits and WebClient
+                    // events would never come back: each test thread gets a context of its own.
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(new UiThreadContext());
                     body();
                 }
                 catch (Exception e)
@@ -90,6 +95,31 @@ namespace ALREZO.Tests
         public static T Get<T>(object o, string field)
         {
             return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+    }
+
+    sealed class UiThreadContext : SynchronizationContext
+    {
+        private readonly Control mControl = new Control();
+
+        public UiThreadContext()
+        {
+            mControl.CreateControl();
+        }
+
+        public override SynchronizationContext CreateCopy()
+        {
+            return this;
+        }
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            mControl.BeginInvoke(d, state);
+        }
+
+        public override void Send(SendOrPostCallback d, object state)
+        {
+            mControl.Invoke(d, state);
         }
     }
 }
