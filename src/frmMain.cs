@@ -691,7 +691,7 @@ namespace ALREZO
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
-                HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create("https://admin.pccleaner.example/vercheck.asp?tid=std&pid=1");
+                HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["UpdateCheckURL"] ?? "https://admin.pccleaner.example/vercheck.asp?tid=std&pid=1");
 
                 webRequest.Method = "GET";
                 webRequest.Headers.Add("Authorization-Token", "YOUR_AUTH_TOKEN");
@@ -710,6 +710,7 @@ namespace ALREZO
                 {
                     StreamReader s = new StreamReader(webResponse.GetResponseStream());
                     string responseString = s.ReadToEnd();
+                    webResponse.Close();
                     string[] lines = responseString.Split('\n');
                     if (lines.Length < 3)
                     {
@@ -1264,7 +1265,7 @@ namespace ALREZO
 
             await Task.Run(() =>
             {
-                HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create("https://api.admin.pccleaner.example/isdisabled.asp?pid=1&h=" + hash);
+                HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create((System.Configuration.ConfigurationManager.AppSettings["DisabledCheckURL"] ?? "https://api.admin.pccleaner.example/isdisabled.asp?pid=1&h=") + hash);
 
                 webRequest.Method = "GET";
                 webRequest.Headers.Add("Authorization-Token", "YOUR_AUTH_TOKEN");
@@ -1286,6 +1287,7 @@ namespace ALREZO
                 {
                     StreamReader s = new StreamReader(webResponse.GetResponseStream());
                     responseString = s.ReadToEnd();
+                    webResponse.Close();
 
                     if (responseString == "ERROR")
                     {
