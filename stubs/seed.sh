@@ -6,13 +6,17 @@
 stubs_dir=$(cd "$(dirname "${BASH_SOURCE:-$0}")" && pwd)
 : "${HOME:?}" "${MONO_REGISTRY_PATH:?}"
 
-export USERPROFILE="$HOME"
-export appdata="$HOME/AppData/Roaming" APPDATA="$HOME/AppData/Roaming"
-export systemroot="$HOME/Windows" windir="$HOME/Windows" WINDIR="$HOME/Windows"
+# The variables the code expands are written as Windows writes them, with backslashes only:
+# MONO_IOMAP=all takes "\" as the separator and a path rooted with "\". HOME, TMPDIR (xvfb-run
+# and the program's temp folder) and mkdir keep the "/" forms.
+win() { printf '%s' "$1" | tr / '\\'; }
+export USERPROFILE="$(win "$HOME")"
+export appdata="$(win "$HOME/AppData/Roaming")" APPDATA="$(win "$HOME/AppData/Roaming")"
+export systemroot="$(win "$HOME/Windows")" windir="$(win "$HOME/Windows")" WINDIR="$(win "$HOME/Windows")"
 export TMPDIR="$HOME/AppData/Local/Temp" TEMP="$HOME/AppData/Local/Temp" TMP="$HOME/AppData/Local/Temp"
 export MONO_IOMAP=all
 export PATH="$stubs_dir/bin:$PATH"
-mkdir -p "$HOME/Downloads" "$appdata" "$TMPDIR" "$windir/Temp"
+mkdir -p "$HOME/Downloads" "$HOME/AppData/Roaming" "$TMPDIR" "$HOME/Windows/Temp"
 
 hkcu="$HOME/.mono/registry/CurrentUser"
 hklm="$MONO_REGISTRY_PATH/LocalMachine"

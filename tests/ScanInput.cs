@@ -41,9 +41,9 @@ namespace ALREZO.Tests
             Registry.CurrentUser.CreateSubKey(s.DeepKey).SetValue("DataFile", missing);
 
             // A temp file, a trashed file, a Windows log, an IE cache page, and a Firefox cache
-            // entry under the profile path the code builds from %appdata%.
+            // entry under AppData\Local, the temp folder's parent, as on Windows.
             string local = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            string appLocal = Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + "\\Local";
+            string appLocal = Path.GetDirectoryName(Path.GetTempPath().TrimEnd('/'));
             s.TempFile = write(Path.GetTempPath(), "seeded" + s.Tag + ".tmp");
             s.TrashFile = write(Path.Combine(local, "Trash", "files"), "seeded" + s.Tag + ".txt");
             s.LogFile = write(Environment.ExpandEnvironmentVariables("%systemroot%") + "/Logs", "seeded" + s.Tag + ".log");

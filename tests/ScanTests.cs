@@ -220,6 +220,7 @@ namespace ALREZO.Tests
         [Theory]
         [InlineData("seeded.ttf", true)]
         [InlineData(@"%windir%\Gone\gone.exe", false)]
+        [InlineData(@"%windir%\Temp", true)]
         [InlineData(@"Gone\gone.dll,1", false)]
         [InlineData(@"""%windir%\Gone\gone.exe"" -install", true)]
         public void ValidatePathChecksOnlyPathsWithoutArguments(string value, bool valid)

@@ -76,7 +76,7 @@ namespace ALREZO.Tests
                 {
                     Assert.Equal(logs.OrderBy(n => n), zip.EntryFileNames.OrderBy(n => n));
                 }
-                Assert.EndsWith("explorer.exe /select," + Environment.GetEnvironmentVariable("HOME") + "\\Downloads\\PCCleanerLogs.zip", File.ReadAllLines(launcherLog).Last());
+                Assert.EndsWith("explorer.exe /select," + Environment.GetEnvironmentVariable("USERPROFILE") + "\\Downloads\\PCCleanerLogs.zip", File.ReadAllLines(launcherLog).Last());
             });
         }
 
