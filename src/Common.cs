@@ -525,9 +525,8 @@ namespace ALREZO
 
         /// <summary>
         /// Same as createTaskOnce, except the task is registered under title, which also serves as
-        /// its description, and runs with the given arguments. It still writes the shared
-        /// TaskType/TaskDate/TaskTime values, so it overwrites what getTaskInfo reports for the
-        /// TASK_NAME schedule.
+        /// its description, and runs with the given arguments. It leaves the TaskType/TaskDate/
+        /// TaskTime values of the TASK_NAME schedule alone.
         /// </summary>
         public static bool createTaskOnceWithParams(string date, string time, string title, string args) //date = yyyy-MM-dd, time = hh:mm
         {
@@ -561,12 +560,6 @@ namespace ALREZO
                 }
                 mMainForm.mLogger.logInfo("Common - createTaskOnce() " + date + "," + time);
             }
-            string rKey = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(rKey, true);
-            r.SetValue(REGKEY_TASK_VALUE_TYPE, "1");
-            r.SetValue(REGKEY_TASK_VALUE_DATE, date);
-            r.SetValue(REGKEY_TASK_VALUE_TIME, time);
-            r.Close();
             mMainForm.mLogger.logInfo("Common - createTaskOnceWithParams() ended");
             return bRet;
         }
@@ -1345,12 +1338,10 @@ namespace ALREZO
         }
 
         /// <summary>
-        /// Overwrites the file once with random bytes of its own length, then deletes it. However
-        /// large times is, only one write reaches the disk. Each pass refills the same buffer, so
-        /// the data left behind is whatever the last pass drew. With times of 0 the file's own
-        /// bytes are written back unchanged before deletion. Any exception is stored in mError and
-        /// logged, and the method still returns true, so callers must read getError() to learn of a
-        /// failure.
+        /// Overwrites the file times times with random bytes of its own length, each pass flushed to
+        /// the disk, then deletes it. With times of 0 the file is deleted without being overwritten.
+        /// Any exception is stored in mError and logged, and the method still returns true, so
+        /// callers must read getError() to learn of a failure.
         /// </summary>
         public static bool secureDelete(string path, int times)
         {
@@ -1370,17 +1361,19 @@ namespace ALREZO
                 byte[] data = new byte[fs.Length];
                 fs.Read(data, 0, data.Length);
                 fs.Close();
+                // FileMode.Open without truncation writes over the existing bytes in place,
+                // starting at offset 0 on each pass.
+                FileStream fs2 = new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.None);
                 for (int i = 0; i < times; i++)
                 {
                     using (RandomNumberGenerator rnd = RandomNumberGenerator.Create())
                     {
                         rnd.GetBytes(data);
                     }
+                    fs2.Seek(0, SeekOrigin.Begin);
+                    fs2.Write(data, 0, data.Length);
+                    fs2.Flush(true);
                 }
-                // FileMode.Open without truncation writes over the existing bytes in place,
-                // starting at offset 0.
-                FileStream fs2 = new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.None);
-                fs2.Write(data, 0, data.Length);
                 fs2.Close();
                 File.Delete(path);
                 mMainForm.mLogger.logInfo("Common - secureDelete() " + path + "," + times.ToString());

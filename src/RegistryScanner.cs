@@ -740,8 +740,8 @@ namespace ALREZO
             return retList;
         }
         /// <summary>
-        /// Flags font values whose text is not an existing file. File.Exists resolves a bare file
-        /// name against the current directory, not the fonts folder. fontDir is not used.
+        /// Flags font values whose text is not an existing file. A bare file name is looked for in
+        /// the fonts folder; a full path stays as it is.
         /// </summary>
         public static List<KEYDATA> windowsFonts()
         {
@@ -755,7 +755,7 @@ namespace ALREZO
 
             foreach (KEYDATA item in lstData)
             {
-                if (item.keyvalue != null && item.keyvalue != "" && File.Exists(item.keyvalue) == false)
+                if (item.keyvalue != null && item.keyvalue != "" && File.Exists(Path.Combine(fontDir, item.keyvalue)) == false)
                 {
                     String hash = getHashForItem(item);
                     if (mDictIgnore.ContainsKey(hash) == false && mUserDictIgnore.ContainsKey(hash) == false)
@@ -1774,16 +1774,15 @@ namespace ALREZO
             mMainForm.mLogger.logInfo("RegistryScanner - writeUserIgnoreList() ended");
         }
         /// <summary>
-        /// Builds the ignore-list key by joining the short hive name, path, value name, value and
-        /// section with no separator. Every field is part of the key, so two entries match only if
-        /// all five agree; a change to section, for example, makes a different key. Example: HKCU,
-        /// path "A\B", name "x", value "y" and section "S" give "HKCUA\Bxyy"... wait, more exactly
-        /// "HKCU" + "A\B" + "x" + "y" + "S", which is "HKCUA\BxyS". Because there is no separator,
-        /// different splits of the same text produce the same key.
+        /// Builds the ignore-list key by joining the short hive name, path, value name and value
+        /// with no separator. The section is left out: the scans hash an item before its section
+        /// is set, while the lists store it. Example: HKCU, path "A\B", name "x" and value "y" give
+        /// "HKCUA\Bxy". Because there is no separator, different splits of the same text produce
+        /// the same key.
         /// </summary>
         public static String getHashForItem(KEYDATA item)
         {
-            return RegistryScanner.hiveToShortString(item.hive) + item.path + item.keyname + item.keyvalue + item.section;
+            return RegistryScanner.hiveToShortString(item.hive) + item.path + item.keyname + item.keyvalue;
         }
         /// <summary>
         /// Must run before any other member is called. Nearly every method logs through mMainForm,

@@ -279,6 +279,7 @@ namespace ALREZO
             this.dgvInternetResults.Size = new System.Drawing.Size(908, 76);
             this.dgvInternetResults.TabIndex = 27;
             this.dgvInternetResults.Visible = false;
+            this.dgvInternetResults.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInternetResults_CellContentClick);
             // 
             // internetsection
             // 

@@ -519,12 +519,11 @@ namespace ALREZO
                 //
                 BeginInvoke(new Action(() =>
                 {
-                    // Next stays enabled while the total reaches at least the end of this page.
-                    // With 1234 items, the pages start at 0, 500 and 1000, and Next turns off on
-                    // the page starting at 1000 (1234 < 1500). When the total is an exact
-                    // multiple, such as 1000, the page starting at 500 still enables Next even
-                    // though the page after it would be empty.
-                    if (mActualTotalItems >= (mStartingGridRow + MAX_ROWS_TO_SHOW))
+                    // Next stays enabled while items remain past the end of this page. With 1234
+                    // items, the pages start at 0, 500 and 1000, and Next turns off on the page
+                    // starting at 1000 (1234 < 1500). With exactly 1000, it turns off on the page
+                    // starting at 500.
+                    if (mActualTotalItems > (mStartingGridRow + MAX_ROWS_TO_SHOW))
                     {
                         btnNext.Enabled = true;
                     }
@@ -824,7 +823,7 @@ namespace ALREZO
                 //
                 BeginInvoke(new Action(() =>
                 {
-                    if (mActualTotalItems >= (mStartingGridRow + MAX_ROWS_TO_SHOW))
+                    if (mActualTotalItems > (mStartingGridRow + MAX_ROWS_TO_SHOW))
                     {
                         btnNext.Enabled = true;
                     }
@@ -1220,7 +1219,7 @@ namespace ALREZO
                 //
                 BeginInvoke(new Action(() =>
                 {
-                    if (mActualTotalItems >= (mStartingGridRow + MAX_ROWS_TO_SHOW))
+                    if (mActualTotalItems > (mStartingGridRow + MAX_ROWS_TO_SHOW))
                     {
                         btnNext.Enabled = true;
                     }
@@ -1460,6 +1459,39 @@ namespace ALREZO
         }
 
         /// <summary>
+        /// Handles Open in the internet grid the same way as in the junk grid.
+        /// </summary>
+        private void dgvInternetResults_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            mMainForm.mLogger.logInfo($"dlgScanResults - dgvInternetResults_CellContentClick() started");
+            if (!mLoaded)
+            {
+                return;
+            }
+
+            dgvInternetResults.EndEdit();
+            // Column 3 is "Open" (internetsection, internetpath, internetsize, internetopen,
+            // internetignore).
+            if ((e.ColumnIndex == 3) && (e.RowIndex != -1))
+            {
+                int nIndex = dgvInternetResults.SelectedRows[0].Index;
+                if (nIndex > -1)
+                {
+                    DataGridViewRow nRow = dgvInternetResults.Rows[nIndex];
+                    if (nRow == null)
+                    {
+                        return;
+                    }
+                    string path = nRow.Cells["internetpath"].Value.ToString();
+
+                    mMainForm.mLogger.logInfo($"dlgScanResults - dgvInternetResults_CellContentClick() open  path={path}");
+                    Process.Start("explorer.exe", "\"" + path.Replace("\"", "") + "\"");
+                }
+            }
+            mMainForm.mLogger.logInfo($"dlgScanResults - dgvInternetResults_CellContentClick() ended");
+        }
+
+        /// <summary>
         /// Moves to the next page of the current result type and reloads it.
         /// </summary>
         private void btnNext_Click(object sender, EventArgs e)
@@ -1471,7 +1503,7 @@ namespace ALREZO
 
             // These button states are set early, and the load method's queued update sets them
             // again once its rows are in.
-            if (mActualTotalItems >= (mStartingGridRow + MAX_ROWS_TO_SHOW))
+            if (mActualTotalItems > (mStartingGridRow + MAX_ROWS_TO_SHOW))
             {
                 btnNext.Enabled = true;
             }
@@ -1517,9 +1549,9 @@ namespace ALREZO
                 mStartingGridRow = 0;
                 btnPrev.Enabled = false;
             }
-            // With 1234 items, going back from 1000 to 500 gives 1234 >= 1000, so Next turns back
+            // With 1234 items, going back from 1000 to 500 gives 1234 > 1000, so Next turns back
             // on.
-            if (mActualTotalItems >= (mStartingGridRow + MAX_ROWS_TO_SHOW))
+            if (mActualTotalItems > (mStartingGridRow + MAX_ROWS_TO_SHOW))
             {
                 btnNext.Enabled = true;
             }

@@ -212,7 +212,7 @@ namespace ALREZO.Tests
         }
 
         // A scanner section's failed delete goes to the ignore list, which the fix stage writes
-        // for the next scan; a history section's failure is only logged.
+        // and the next scan keeps out; a history section's failure is only logged.
         [Fact]
         public void FailedDeleteGoesToTheIgnoreList()
         {
@@ -223,7 +223,8 @@ namespace ALREZO.Tests
                 frmMain main = Harness.StartMain("");
                 try
                 {
-                    KEYDATA font = item(key, "NoSuchValue");
+                    KEYDATA font = item(ScanInput.FontsKey, "NoSuchFont " + Path.GetFileName(key));
+                    font.keyvalue = "nosuch.ttf";
                     font.section = "Windows Fonts";
                     KEYDATA typeLib = item(key + @"\Gone\TypeLib", "");
                     typeLib.section = "COM/ActiveX";
@@ -237,16 +238,20 @@ namespace ALREZO.Tests
                     string file = Path.Combine(Path.GetTempPath(), "ignore-" + Path.GetFileName(key) + ".dat");
                     RegistryScanner.writeIgnoreList(file);
                     List<KEYDATA> ignored = RegistryScanner.getIgnoreList(file);
-                    Assert.Contains(ignored, k => k.hive == Registry.CurrentUser && k.path == key && k.keyname == "NoSuchValue" && k.section == "Windows Fonts");
+                    Assert.Contains(ignored, k => k.hive == Registry.CurrentUser && k.path == font.path && k.keyname == font.keyname && k.section == "Windows Fonts");
                     Assert.Contains(ignored, k => k.path == typeLib.path && k.section == "COM/ActiveX");
                     Assert.DoesNotContain(ignored, k => k.keyname == "NoSuchDoc");
                     File.Delete(file);
+
+                    Registry.CurrentUser.OpenSubKey(ScanInput.FontsKey, true).SetValue(font.keyname, font.keyvalue);
+                    Assert.DoesNotContain(RegistryScanner.windowsFonts(), k => k.keyname == font.keyname);
                 }
                 finally
                 {
                     RegistryScanner.getIgnoreList(Common.getDownloadsFolder() + "\\pcop22-ignore-keys.dat");
                     Harness.CloseMain(main);
                     Registry.CurrentUser.DeleteSubKeyTree(key, false);
+                    Registry.CurrentUser.CreateSubKey(ScanInput.FontsKey).DeleteValue("NoSuchFont " + Path.GetFileName(key), false);
                 }
             });
         }

@@ -233,6 +233,11 @@ namespace ALREZO.Tests
                 Close(main);
                 using (RegistryKey k = Registry.CurrentUser.CreateSubKey(PrivacyKey))
                 {
+                    // The alert tasks leave the scan schedule's values alone.
+                    foreach (string name in new[] { "TaskType", "TaskDate", "TaskTime" })
+                    {
+                        Assert.Equal(before.ContainsKey(name) ? before[name] : null, k.GetValue(name));
+                    }
                     foreach (string name in k.GetValueNames().Where(n => !before.ContainsKey(n)))
                     {
                         k.DeleteValue(name);

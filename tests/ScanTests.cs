@@ -124,7 +124,8 @@ namespace ALREZO.Tests
         }
 
         // Deep scan walks HKCU and HKU from their roots, and passes over values with a space or a
-        // comma; file associations and file extensions flag empty keys only.
+        // comma; file associations and file extensions flag empty keys only; a font named by its
+        // bare file name is looked for in the Fonts folder.
         [Fact]
         public void RegistryWalksFromTheRootFlagOnlyWhatTheRulesSay()
         {
@@ -149,6 +150,10 @@ namespace ALREZO.Tests
                 Registry.CurrentUser.CreateSubKey(extEmptyLists + @"\OpenWithList");
                 Registry.CurrentUser.CreateSubKey(extEmptyLists + @"\OpenWithProgids");
                 Registry.CurrentUser.CreateSubKey(extOpenWith + @"\OpenWithList").SetValue("a", "app.exe");
+                string font = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "present" + tag + ".ttf");
+                Directory.CreateDirectory(Path.GetDirectoryName(font));
+                File.WriteAllText(font, "font");
+                Registry.CurrentUser.CreateSubKey(ScanInput.FontsKey).SetValue("Present " + tag, Path.GetFileName(font));
                 frmMain main = Harness.StartMain("");
                 try
                 {
@@ -165,10 +170,14 @@ namespace ALREZO.Tests
                     Assert.Contains(exts, d => ScanInput.SameKey(d.path, extBare));
                     Assert.Contains(exts, d => ScanInput.SameKey(d.path, extEmptyLists));
                     Assert.DoesNotContain(exts, d => ScanInput.SameKey(d.path, extOpenWith));
+
+                    Assert.DoesNotContain(RegistryScanner.windowsFonts(), d => d.keyname == "Present " + tag);
                 }
                 finally
                 {
                     Harness.CloseMain(main);
+                    Registry.CurrentUser.OpenSubKey(ScanInput.FontsKey, true).DeleteValue("Present " + tag);
+                    File.Delete(font);
                     Registry.CurrentUser.DeleteSubKeyTree(deep, false);
                     Registry.Users.DeleteSubKeyTree(@"S-1-5-21-" + tag, false);
                     foreach (string c in new[] { ".empty", ".named", ".parent" })
@@ -211,6 +220,54 @@ namespace ALREZO.Tests
                 }
                 finally
                 {
+                    Harness.CloseMain(main);
+                }
+            });
+        }
+
+        // The Details dialog pages by 500, so exactly 500 items leave Next off; Open on an
+        // internet row hands its path to explorer, as on a junk row.
+        [Fact]
+        public void DetailsOfExactlyOnePageKeepNextOffAndInternetOpenStartsExplorer()
+        {
+            Harness.OnUiThread(() =>
+            {
+                string launcherLog = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "launcher.log");
+                frmMain main = Harness.StartMain("");
+                Timer watch = new Timer { Interval = 50 };
+                bool next = true;
+                try
+                {
+                    main.mFrmScanScanning = new subfrmScanScanning();
+                    main.mFrmScanScanning.mFFCache = Enumerable.Range(0, 500).Select(i => new INTERNETDATA { path = "/ff/cache/entry" + i, section = "FF Cache" }).ToList();
+                    typeof(subfrmScanScanning).GetField("mDisplayInternetErrorCount", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main.mFrmScanScanning, 500L);
+                    main.hideCurrentPanel();
+                    main.showScanResultsPanel();
+                    watch.Tick += (s, e) =>
+                    {
+                        dlgScanResults dlg = Application.OpenForms.OfType<dlgScanResults>().FirstOrDefault();
+                        if (dlg == null || !Harness.Get<bool>(dlg, "mLoaded") || !Harness.Get<Button>(dlg, "btnClose").Enabled)
+                        {
+                            return;
+                        }
+                        watch.Stop();
+                        next = Harness.Get<Button>(dlg, "btnNext").Enabled;
+                        DataGridView grid = Harness.Get<DataGridView>(dlg, "dgvInternetResults");
+                        grid.ClearSelection();
+                        grid.Rows[1].Selected = true;
+                        // Raised by the grid itself, as a click on the Open cell is.
+                        typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(3, 1) });
+                        Harness.Get<Button>(dlg, "btnClose").PerformClick();
+                    };
+                    watch.Start();
+                    Invoke(main.mFrmScanResults, "lnkInternetResults_LinkClicked", null, null);
+
+                    Assert.False(next);
+                    Harness.PumpUntil(() => File.Exists(launcherLog) && File.ReadAllLines(launcherLog).Last() == "explorer.exe /ff/cache/entry1");
+                }
+                finally
+                {
+                    watch.Stop();
                     Harness.CloseMain(main);
                 }
             });

@@ -10,7 +10,7 @@ namespace ALREZO.Tests
     public class SecureDeleteTests
     {
         [Fact]
-        public void ShredOverwritesTheBytesBeforeDeletingAndReportsAVanishedFile()
+        public void ShredOverwritesTheBytesOnEachPassBeforeDeletingAndReportsAVanishedFile()
         {
             Harness.OnUiThread(() =>
             {
@@ -19,7 +19,7 @@ namespace ALREZO.Tests
                 string file = Path.Combine(dir, "secret.txt");
                 string link = Path.Combine(dir, "secret.link");
                 string vanished = Path.Combine(dir, "vanished.txt");
-                byte[] original = new byte[4096];
+                byte[] original = new byte[1 << 20];
                 File.WriteAllBytes(file, original);
                 // A second name for the same bytes outlives the delete and shows what was written
                 // over them.
@@ -30,9 +30,12 @@ namespace ALREZO.Tests
                 ListBox files = Harness.Get<ListBox>(main.mFrmSecureDelete, "lstFiles");
                 files.Items.Add(file);
                 files.Items.Add(vanished);
+                Harness.Get<ComboBox>(main.mFrmSecureDelete, "cmbPasses").SelectedItem = "3";
                 List<string> texts = new List<string>();
                 Timer answer = Harness.AnswerMessageBoxes("OK", texts);
+                long writtenBefore = bytesWritten();
                 Harness.Get<Button>(main.mFrmSecureDelete, "btnShred").PerformClick();
+                long writtenByShred = bytesWritten() - writtenBefore;
                 answer.Stop();
                 string error = Common.getError();
                 Harness.CloseMain(main);
@@ -41,11 +44,18 @@ namespace ALREZO.Tests
                 byte[] written = File.ReadAllBytes(link);
                 Assert.Equal(original.Length, written.Length);
                 Assert.NotEqual(original, written);
+                Assert.True(writtenByShred >= 3 * original.Length, writtenByShred + " bytes written for 3 passes");
                 Assert.NotEqual("", error);
                 Assert.Equal(new[] { "1 file(s) shredded.\n" + vanished + ": " + error }, texts);
                 Assert.Equal(new[] { vanished }, files.Items.Cast<string>());
                 Directory.Delete(dir, true);
             });
+        }
+
+        // The bytes this process has written, from Linux's /proc/self/io.
+        static long bytesWritten()
+        {
+            return long.Parse(File.ReadAllLines("/proc/self/io").First(l => l.StartsWith("wchar:")).Substring(6).Trim());
         }
     }
 }
