@@ -138,6 +138,7 @@ namespace ALREZO
             settings.addSecureDeleteToCtxMenu = (string)r.GetValue(REGKEY_SETTINGS_ADDSECUREDELETETOCTX, "0");
             settings.autoMonthScanReport = (string)r.GetValue(REGKEY_SETTINGS_AUTOMONTHSCANREPORT, "0");
             settings.repairAutomatically = (string)r.GetValue(REGKEY_SETTINGS_REPAIRAUTO, "0");
+            r.Close();
             mMainForm.mLogger.logInfo("Common - getAppSettings() ended");
             return settings;
         }
@@ -193,6 +194,7 @@ namespace ALREZO
             settings.fileAssoc = (string)r.GetValue(REGKEY_SCANSETTINGS_FILEASSOC, "1");
             settings.fileExtensions = (string)r.GetValue(REGKEY_SCANSETTINGS_FILEEXTN, "1");
             settings.customControls = (string)r.GetValue(REGKEY_SCANSETTINGS_CUSTOMCONTROLS, "1");
+            r.Close();
             mMainForm.mLogger.logInfo("Common - getScanSettings() ended");
             return settings;
         }
@@ -256,6 +258,7 @@ namespace ALREZO
             settings.diskErrorLogFiles = (string)r.GetValue(REGKEY_JUNKSETTINGS_DISKERRORLOGFILES, "1");
             settings.downloadTempFolder = (string)r.GetValue(REGKEY_JUNKSETTINGS_DOWNLOADTEMPFOLDER, "1");
             settings.tempWindowsUpdateFolder = (string)r.GetValue(REGKEY_JUNKSETTINGS_TEMPWINDOWSUPDATEFOLDER, "1");
+            r.Close();
             mMainForm.mLogger.logInfo("Common - getJunkSettings() ended");
             return settings;
         }
@@ -326,6 +329,7 @@ namespace ALREZO
             settings.EdgeCache = (string)r.GetValue(REGKEY_BROWSERSETTINGS_EDGECACHE, "1");
             settings.EdgeAutoComplete = (string)r.GetValue(REGKEY_BROWSERSETTINGS_EDGEAUTOCOMPLETE, "1");
             settings.EdgeCookies = (string)r.GetValue(REGKEY_BROWSERSETTINGS_EDGECOOKIES, "1");
+            r.Close();
             mMainForm.mLogger.logInfo("Common - getBrowserSettings() ended");
             return settings;
         }
@@ -464,6 +468,7 @@ namespace ALREZO
                 taskinfo.thu = (string)r.GetValue(REGKEY_TASK_VALUE_WEEKLY_THU, "0");
                 taskinfo.fri = (string)r.GetValue(REGKEY_TASK_VALUE_WEEKLY_FRI, "0");
                 taskinfo.sat = (string)r.GetValue(REGKEY_TASK_VALUE_WEEKLY_SAT, "0");
+                r.Close();
             }
             mMainForm.mLogger.logInfo("Common - getTaskInfo() ended");
             return taskinfo;
@@ -676,13 +681,16 @@ namespace ALREZO
             TaskService ts = new TaskService();
             if (ts.GetTask(taskName) == null)
             {
+                ts.Dispose();
                 return true;
             }
 
             ts.RootFolder.DeleteTask(taskName, true);
+            ts.Dispose();
             string key = REGISTRY_MAIN_KEY;
             RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
             r.SetValue(REGKEY_TASK_VALUE_TYPE, "0");
+            r.Close();
             mMainForm.mLogger.logInfo("Common - deleteTask() " + taskName);
             mMainForm.mLogger.logInfo("Common - deleteTask() ended");
             return bRet;
@@ -926,8 +934,10 @@ namespace ALREZO
                 foreach (ManagementObject disk in Device1.Get())
                 {
                     // Each physical disk overwrites the serial number, so with several disks the
-                    // last one enumerated is reported, whichever drive was asked for.
-                    driveinfo.serialNumber = disk["SerialNumber"].ToString().Trim();
+                    // last one enumerated is reported, whichever drive was asked for. A disk that
+                    // reports no serial number is passed over.
+                    if (disk["SerialNumber"] != null)
+                        driveinfo.serialNumber = disk["SerialNumber"].ToString().Trim();
                 }
 
                 foreach (DriveInfo drive in DriveInfo.GetDrives())
@@ -1026,7 +1036,7 @@ namespace ALREZO
 
         /// <summary>
         /// Reads only the HKLM Uninstall key for the view matching this process's bitness. An entry
-        /// with VersionMajor but no VersionMinor throws on the cast and is skipped by the catch.
+        /// with VersionMajor but no VersionMinor gets minor version 0.
         /// </summary>
         public static List<UNINSTALLINFO> getInstalledPrograms()
         {
@@ -1048,7 +1058,7 @@ namespace ALREZO
                             if (sk.GetValue("VersionMajor") != null)
                             {
                                 int vMaj = (int)sk.GetValue("VersionMajor");
-                                int vMin = (int)sk.GetValue("VersionMinor");
+                                int vMin = (int)sk.GetValue("VersionMinor", 0);
                                 appInfo.version = vMaj + "." + vMin;
                             }
                             appInfo.helpURL = (string)sk.GetValue("HelpLink");
@@ -1101,7 +1111,11 @@ namespace ALREZO
                         key = Registry.CurrentUser.OpenSubKey(startupKey);
                     }
                     // The using disposes each key after its values are read. A key that does not
-                    // exist gives null here.
+                    // exist gives null here and is passed over.
+                    if (key == null)
+                    {
+                        continue;
+                    }
                     using (key)
                     {
                         string[] startupKeys = key.GetValueNames();
@@ -1340,8 +1354,7 @@ namespace ALREZO
         /// <summary>
         /// Overwrites the file times times with random bytes of its own length, each pass flushed to
         /// the disk, then deletes it. With times of 0 the file is deleted without being overwritten.
-        /// Any exception is stored in mError and logged, and the method still returns true, so
-        /// callers must read getError() to learn of a failure.
+        /// Any exception is stored in mError and logged, and the method returns false.
         /// </summary>
         public static bool secureDelete(string path, int times)
         {
@@ -1382,6 +1395,7 @@ namespace ALREZO
             {
                 mError = e.Message;
                 mMainForm.mLogger.logError(e.Message);
+                bRet = false;
             }
             mMainForm.mLogger.logInfo("Common - secureDelete() ended");
             return bRet;
@@ -1419,6 +1433,7 @@ namespace ALREZO
             }
 
             string val = (string)r.GetValue(REGKEY_LAST_SCAN_ON, "");
+            r.Close();
             mMainForm.mLogger.logInfo("Common - getLastScanOn() ended");
             return val;
         }
@@ -1445,6 +1460,7 @@ namespace ALREZO
                 r = Registry.CurrentUser.OpenSubKey(key, true);
             }
             string val = (string)r.GetValue(REGKEY_SCAN_REGISTRY_ERROR_COUNT, "0");
+            r.Close();
             mMainForm.mLogger.logInfo("Common - getScanRegistryErrorCount() ended");
             return val;
 
@@ -1472,6 +1488,7 @@ namespace ALREZO
                 r = Registry.CurrentUser.OpenSubKey(key, true);
             }
             string val = (string)r.GetValue(REGKEY_SCAN_JUNK_ERROR_COUNT, "0");
+            r.Close();
             mMainForm.mLogger.logInfo("Common - getScanJunkErrorCount() ended");
             return val;
 
@@ -1499,6 +1516,7 @@ namespace ALREZO
                 r = Registry.CurrentUser.OpenSubKey(key, true);
             }
             string val = (string)r.GetValue(REGKEY_SCAN_INTERNET_ERROR_COUNT, "0");
+            r.Close();
             mMainForm.mLogger.logInfo("Common - getScanInternetErrorCount() ended");
             return val;
 
@@ -1526,6 +1544,7 @@ namespace ALREZO
                 r = Registry.CurrentUser.OpenSubKey(key, true);
             }
             string val = (string)r.GetValue(REGKEY_STARTUP_ITEMS_COUNT, "0");
+            r.Close();
             mMainForm.mLogger.logInfo("Common - getStartupItemsCount() ended");
             return val;
 

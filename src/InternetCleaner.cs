@@ -698,8 +698,8 @@ namespace ALREZO
 
 
         /// <summary>
-        /// Every listed path that still exists is deleted. A path that is already gone is skipped
-        /// without logging. A failed delete is logged, and its message is kept in mError,
+        /// Every listed path that still exists is deleted, and the deleted files are counted. A path
+        /// that is already gone is skipped without logging. A failed delete is logged, and its message is kept in mError,
         /// overwriting any earlier message, so getError reports only the last one. The section
         /// argument is not read. A null list returns 0 before any work.
         /// </summary>
@@ -723,14 +723,12 @@ namespace ALREZO
                     try
                     {
                         File.Delete(path);
+                        fixedCount++;
                     }
                     catch (Exception e)
                     {
-                        // fixedCount is incremented only here, in the failure branch. A successful
-                        // delete does not change it.
                         mError = e.Message;
                         mMainForm.mLogger.logError(e.Message);
-                        fixedCount++;
                     }
 
                 }

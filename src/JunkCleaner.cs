@@ -247,6 +247,8 @@ namespace ALREZO
             List<JUNKDATA> files1 = enumerateLNKFiles(sFile1, SECTION_PROGSHORTCUTS);
             List<JUNKDATA> files2 = enumerateLNKFiles(sFile2, SECTION_PROGSHORTCUTS);
 
+            // The Recent folder's shortcuts are checked along with the Start Menu's.
+            files1.AddRange(files2);
             dynamic shell = new Shell32.Shell();
             foreach (JUNKDATA data in files1)
             {
@@ -256,9 +258,10 @@ namespace ALREZO
                 // list. GetLink then gives the link object whose Target holds the resolved path.
                 dynamic newFile = folder.Items().Item(Path.GetFileName(itemPath));
                 string lnkPath = ((Shell32.ShellLinkObject)newFile.GetLink).Target.Path;
-                // A target that can't be found is treated as broken, and the shortcut is listed
-                // for deletion.
-                if (!File.Exists(lnkPath))
+                // A target that is neither a file nor a folder is treated as broken, and the
+                // shortcut is listed for deletion. An advertised shortcut has no target path and
+                // is left alone.
+                if (lnkPath != "" && !File.Exists(lnkPath) && !Directory.Exists(lnkPath))
                 {
                     files.Add(data);
                 }
@@ -331,6 +334,7 @@ namespace ALREZO
         }
         /// <summary>
         /// Scans the user's temp path and also AppData\Local\Temp, and returns one combined list.
+        /// When both are the same folder, it is scanned once.
         /// </summary>
         public static List<JUNKDATA> tempFolder()
         {
@@ -341,8 +345,11 @@ namespace ALREZO
             // C:\Users\a\AppData\Roaming becomes C:\Users\a\AppData\Local\Temp.
             string allUsersFolder = Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + @"\Local\Temp";
             List<JUNKDATA> files0 = enumerateFiles(sFile, SECTION_TEMPFOLDER);
-            List<JUNKDATA> files1 = enumerateFiles(allUsersFolder, SECTION_TEMPFOLDER);
-            files0.AddRange(files1);
+            if (String.Compare(Path.GetFullPath(allUsersFolder.Replace('\\', Path.DirectorySeparatorChar)).TrimEnd(Path.DirectorySeparatorChar), Path.GetFullPath(sFile).TrimEnd(Path.DirectorySeparatorChar), true) != 0)
+            {
+                List<JUNKDATA> files1 = enumerateFiles(allUsersFolder, SECTION_TEMPFOLDER);
+                files0.AddRange(files1);
+            }
             mMainForm.mLogger.logInfo("JunkCleaner - tempFolder() ended");
 
             return files0;

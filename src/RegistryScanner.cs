@@ -232,6 +232,7 @@ namespace ALREZO
             {
                 if (mStopProcess == true)
                 {
+                    pKey.Close();
                     return;
                 }
                 if (pKey.GetValueKind(s) == RegistryValueKind.String || pKey.GetValueKind(s) == RegistryValueKind.ExpandString || pKey.GetValueKind(s) == RegistryValueKind.DWord || pKey.GetValueKind(s) == RegistryValueKind.Binary)
@@ -266,6 +267,7 @@ namespace ALREZO
             }
 
             String[] arrSubKeyNames = pKey.GetSubKeyNames();
+            pKey.Close();
             foreach (String s in arrSubKeyNames)
             {
                 // Recursion is depth-first, so each key's values come before the values of its
@@ -314,6 +316,7 @@ namespace ALREZO
             {
                 if (mStopProcess == true)
                 {
+                    pKey.Close();
                     return;
                 }
                 if (pKey.GetValueKind(s) == RegistryValueKind.String || pKey.GetValueKind(s) == RegistryValueKind.ExpandString || pKey.GetValueKind(s) == RegistryValueKind.DWord)
@@ -339,6 +342,7 @@ namespace ALREZO
             }
 
             String[] arrSubKeyNames = pKey.GetSubKeyNames();
+            pKey.Close();
             foreach (String s in arrSubKeyNames)
             {
                 String sKey = path == "" ? s : path + "\\" + s;
@@ -375,6 +379,8 @@ namespace ALREZO
                 {
                     return;
                 }
+                if (pKey != null)
+                    pKey.Close();
                 try
                 {
                     // pKey is reused for each child. A child that fails to open is skipped.
@@ -415,6 +421,8 @@ namespace ALREZO
                     }
                 }
             }
+            if (pKey != null)
+                pKey.Close();
         }
 
         /// <summary>
@@ -447,6 +455,8 @@ namespace ALREZO
                     return;
                 }
 
+                if (pKey != null)
+                    pKey.Close();
                 try
                 {
                     pKey = key.OpenSubKey(path + "\\" + s);
@@ -463,6 +473,8 @@ namespace ALREZO
                     {
                         Boolean cond2 = false;
                         Boolean cond3 = false;
+                        if (pKey != null)
+                            pKey.Close();
                         try
                         {
                             pKey = key.OpenSubKey(path + "\\" + s + "\\OpenWithList");
@@ -479,6 +491,8 @@ namespace ALREZO
                         {
                             cond3 = true;
                         }
+                        if (pKey != null)
+                            pKey.Close();
                         try
                         {
                             pKey = key.OpenSubKey(path + "\\" + s + "\\OpenWithProgIds");
@@ -516,6 +530,8 @@ namespace ALREZO
                     }
                 }
             }
+            if (pKey != null)
+                pKey.Close();
         }
 
         /// <summary>
@@ -540,6 +556,7 @@ namespace ALREZO
             }
 
             String[] arrSubKeyNames = pKey.GetSubKeyNames();
+            pKey.Close();
             foreach (String s in arrSubKeyNames)
             {
                 String sKey = path + "\\" + s;
@@ -581,6 +598,12 @@ namespace ALREZO
                         // The "+ 4" keeps ".exe" and drops the ",index" suffix. Example:
                         // "C:\a.exe,2" becomes "C:\a.exe".
                         xPath = xPath.Substring(0, xPath.ToLower().IndexOf(".exe,") + 4);
+                    }
+                    if (xPath.ToLower().IndexOf(".exe ") > -1)
+                    {
+                        // Plain word arguments after a program are dropped too. Example:
+                        // "C:\a.exe minimized" becomes "C:\a.exe".
+                        xPath = xPath.Substring(0, xPath.ToLower().IndexOf(".exe ") + 4);
                     }
                     if (xPath.ToLower().IndexOf(".dll,") > -1)
                     {
@@ -672,9 +695,12 @@ namespace ALREZO
 
                     try
                     {
-                        if (HKCR.OpenSubKey(pTypeLibStr) == null)
+                        using (RegistryKey pTypeLib = HKCR.OpenSubKey(pTypeLibStr))
                         {
-                            error = true;
+                            if (pTypeLib == null)
+                            {
+                                error = true;
+                            }
                         }
                     }
                     catch (Exception ex)
@@ -1215,21 +1241,16 @@ namespace ALREZO
                 }
                 else if (section == SECTION_UNINSTALL)
                 {
-                    String subKey = "", basePath = "";
                     foreach (KEYDATA item in lstErrors)
                     {
                         try
                         {
-                            // Splits the path at its last backslash and deletes the last segment's
-                            // tree from its parent. A path with no backslash makes Substring
-                            // throw, and the item is then ignored.
-                            basePath = item.path.Substring(0, item.path.LastIndexOf("\\"));
-                            subKey = item.path.Substring(item.path.LastIndexOf("\\") + 1);
-
-                            RegistryKey pKey = item.hive.OpenSubKey(basePath, true);
+                            // Only the value that points to nothing is removed; the program's
+                            // entry and its other values stay.
+                            RegistryKey pKey = item.hive.OpenSubKey(item.path, true);
                             if (pKey != null)
                             {
-                                pKey.DeleteSubKeyTree(subKey);
+                                pKey.DeleteValue(item.keyname);
                                 pKey.Close();
                             }
                         }
@@ -1447,14 +1468,16 @@ namespace ALREZO
                     {
                         try
                         {
-                            // The tree deleted is the third path segment under the first two.
-                            // Example: "CLSID\{X}\InprocServer32" deletes "InprocServer32" under
-                            // "CLSID\{X}". "Wow6432Node\CLSID\{X}\..." deletes "{X}" under
-                            // "Wow6432Node\CLSID". With fewer than three segments the indexing
+                            // The tree deleted is the third path segment under the first two,
+                            // counted after Wow6432Node in the 32-bit view. Example:
+                            // "CLSID\{X}\InprocServer32" deletes "InprocServer32" under
+                            // "CLSID\{X}", and "Wow6432Node\CLSID\{X}\InprocServer32" deletes it
+                            // under "Wow6432Node\CLSID\{X}". With fewer segments the indexing
                             // throws and the item is ignored.
                             String[] sparts = item.path.Split(new String[] { "\\" }, StringSplitOptions.None);
-                            String basePath = sparts[0] + "\\" + sparts[1];
-                            String subKey = sparts[2];
+                            int first = sparts[0].ToLower() == "wow6432node" ? 1 : 0;
+                            String basePath = String.Join("\\", sparts, 0, first + 2);
+                            String subKey = sparts[first + 2];
 
                             RegistryKey pKey = item.hive.OpenSubKey(basePath, true);
                             if (pKey != null)
@@ -1551,7 +1574,9 @@ namespace ALREZO
                         foreach (String subKeyName in pKey.GetValueNames())
                         {
                             pKey.DeleteValue(subKeyName);
+                            noFixed++;
                         }
+                        pKey.Close();
                     }
                 }
                 else if (section == "Run Command History")
@@ -1562,7 +1587,9 @@ namespace ALREZO
                         foreach (String subKeyName in pKey.GetValueNames())
                         {
                             pKey.DeleteValue(subKeyName);
+                            noFixed++;
                         }
+                        pKey.Close();
                     }
                 }
                 else if (section == "IE Autocomplete")

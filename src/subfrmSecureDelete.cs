@@ -5,8 +5,8 @@ namespace ALREZO
 {
     /// <summary>
     /// Shreds the files the user picks: each is overwritten through Common.secureDelete and then
-    /// deleted. secureDelete returns true even when it fails, so each file's outcome is read from
-    /// Common.getError(). It sits in frmMain.panelMain, so Parent.Parent is frmMain.
+    /// deleted. Each file's outcome is read from Common.getError(), which is empty after a shred
+    /// that succeeded. It sits in frmMain.panelMain, so Parent.Parent is frmMain.
     /// </summary>
     public partial class subfrmSecureDelete : Form
     {

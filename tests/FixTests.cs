@@ -51,7 +51,7 @@ namespace ALREZO.Tests
 
                     Assert.Null(Registry.CurrentUser.OpenSubKey(ScanInput.FontsKey).GetValue(input.FontName));
                     Assert.False(ScanInput.KeyExists(Registry.LocalMachine, input.AppPathsKey));
-                    Assert.False(ScanInput.KeyExists(Registry.LocalMachine, input.UninstallKey));
+                    Assert.Equal(new[] { "DisplayName" }, Registry.LocalMachine.OpenSubKey(input.UninstallKey).GetValueNames());
                     Assert.False(ScanInput.KeyExists(Registry.CurrentUser, input.FileExtKey));
                     Assert.False(ScanInput.KeyExists(Registry.ClassesRoot, input.FileAssocKey));
                     Assert.Null(Registry.CurrentUser.OpenSubKey(input.DeepKey).GetValue("DataFile"));
@@ -139,7 +139,7 @@ namespace ALREZO.Tests
                 frmMain main = Harness.StartMain("");
                 try
                 {
-                    foreach (string section in new[] { "Windows Fonts", "Shared DLLs", "Help & Resources", "Windows Startup Items", "Deep Scan", "Documents History" })
+                    foreach (string section in new[] { "Uninstall Entries", "Windows Fonts", "Shared DLLs", "Help & Resources", "Windows Startup Items", "Deep Scan", "Documents History" })
                     {
                         RegistryKey k = Registry.CurrentUser.CreateSubKey(key);
                         k.SetValue("Target", "x");
@@ -161,8 +161,9 @@ namespace ALREZO.Tests
         }
 
         // Sections that remove a key remove its whole tree: the flagged key itself, two levels up
-        // for COM/ActiveX, the third path segment for Custom Controls, and the entry under the
-        // fixed FileExts key or the hive root for File Extensions and File Associations.
+        // for COM/ActiveX, the third path segment for Custom Controls (after Wow6432Node in the
+        // 32-bit view), and the entry under the fixed FileExts key or the hive root for File
+        // Extensions and File Associations.
         [Fact]
         public void KeySectionsDeleteTheWholeTree()
         {
@@ -175,7 +176,7 @@ namespace ALREZO.Tests
                 {
                     var cases = new[]
                     {
-                        new[] { "Uninstall Entries", "" }, new[] { "Application Paths", "" },
+                        new[] { "Application Paths", "" },
                         new[] { "Start Menu Click History", "" }, new[] { "Start Menu Order History", "" },
                         new[] { "IE Autocomplete", "" }, new[] { "COM/ActiveX", @"\ProxyStubClsid32" },
                         new[] { "Custom Controls", @"\InprocServer32" },
@@ -197,6 +198,15 @@ namespace ALREZO.Tests
                     Assert.False(ScanInput.KeyExists(Registry.CurrentUser, ext));
                     Assert.True(ScanInput.KeyExists(Registry.CurrentUser, ScanInput.FileExtsKey));
 
+                    string wowClass = @"Wow6432Node\CLSID\{" + tag + "}";
+                    Registry.ClassesRoot.CreateSubKey(wowClass + @"\InprocServer32").SetValue("", "gone.dll");
+                    Registry.ClassesRoot.CreateSubKey(wowClass + @"\ProgID");
+                    KEYDATA control = item(wowClass + @"\InprocServer32", "");
+                    control.hive = Registry.ClassesRoot;
+                    RegistryScanner.fixErrors(new List<KEYDATA> { control }, "Custom Controls");
+                    Assert.Equal(new[] { "progid" }, Registry.ClassesRoot.OpenSubKey(wowClass).GetSubKeyNames().Select(n => n.ToLowerInvariant()));
+                    Registry.ClassesRoot.DeleteSubKeyTree(wowClass);
+
                     KEYDATA assoc = item(".fix" + tag, "");
                     assoc.hive = Registry.ClassesRoot;
                     Registry.ClassesRoot.CreateSubKey(".fix" + tag + @"\shell");
@@ -207,6 +217,28 @@ namespace ALREZO.Tests
                 {
                     Harness.CloseMain(main);
                     Registry.CurrentUser.DeleteSubKeyTree(parent, false);
+                }
+            });
+        }
+
+        // The internet fix counts the files it deleted; a path already gone is not counted.
+        [Fact]
+        public void InternetFixCountsTheDeletedFiles()
+        {
+            Harness.OnUiThread(() =>
+            {
+                string file = Path.Combine(Path.GetTempPath(), "cache-" + Guid.NewGuid().ToString("N"));
+                File.WriteAllText(file, "page");
+                frmMain main = Harness.StartMain("");
+                try
+                {
+                    List<INTERNETDATA> items = new List<INTERNETDATA> { new INTERNETDATA { path = file }, new INTERNETDATA { path = file + ".gone" } };
+                    Assert.Equal(1, InternetCleaner.fixErrors(items, "IE Cache"));
+                    Assert.False(File.Exists(file));
+                }
+                finally
+                {
+                    Harness.CloseMain(main);
                 }
             });
         }

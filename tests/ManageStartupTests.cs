@@ -106,6 +106,33 @@ namespace ALREZO.Tests
             }
         }
 
+        // A user without a RunOnce key still gets the Run entries listed.
+        [Fact]
+        public void RunEntriesAreListedWithoutARunOnceKey()
+        {
+            string name = "NoRunOnce" + Guid.NewGuid().ToString("N");
+            string runOnceKey = RunKey + "Once";
+            using (RegistryKey k = Registry.CurrentUser.OpenSubKey(RunKey, true))
+            {
+                k.SetValue(name, "/opt/norunonce");
+            }
+            Registry.CurrentUser.DeleteSubKeyTree(runOnceKey);
+            Harness.OnUiThread(() =>
+            {
+                frmMain main = Harness.StartMain("");
+                try
+                {
+                    Assert.Equal("Enabled", Row(OpenScreen(main), name).Cells[3].Value);
+                }
+                finally
+                {
+                    Harness.CloseMain(main);
+                    Registry.CurrentUser.CreateSubKey(runOnceKey);
+                    Registry.CurrentUser.OpenSubKey(RunKey, true).DeleteValue(name);
+                }
+            });
+        }
+
         [Fact]
         public void DisablingAValueGoneFromTheRegistryShowsTheErrorAndDoesNotListItDisabled()
         {

@@ -44,6 +44,8 @@ namespace ALREZO.Tests
                     Assert.Contains(scan.mFileAssocErrors, k => k.hive == Registry.ClassesRoot && ScanInput.SameKey(k.path, input.FileAssocKey));
                     Assert.Contains(scan.mDeepScanErrors, k => k.hive == Registry.CurrentUser && ScanInput.SameKey(k.path, input.DeepKey));
                     Assert.Contains(scan.mWindowsTempFiles, j => ScanInput.Same(j.path, input.TempFile));
+                    // The temp path is AppData\Local\Temp here, and that folder is listed once.
+                    Assert.Single(scan.mTempFolder, j => ScanInput.Same(j.path, input.TempFile));
                     Assert.Contains(scan.mFlushRecycleBin, j => ScanInput.Same(j.path, input.TrashFile));
                     Assert.Contains(scan.mLogFiles, j => ScanInput.Same(j.path, input.LogFile));
                     Assert.Contains(scan.mIECache, i => ScanInput.Same(i.path, input.IECacheFile));
@@ -273,15 +275,18 @@ namespace ALREZO.Tests
             });
         }
 
-        // Only text that looks like a path is checked against the disk; " -" marks arguments.
+        // Only text that looks like a path is checked against the disk; " -" marks arguments, and
+        // so do plain words after a program.
         [Theory]
         [InlineData("seeded.ttf", true)]
         [InlineData(@"%windir%\Gone\gone.exe", false)]
         [InlineData(@"%windir%\Temp", true)]
         [InlineData(@"Gone\gone.dll,1", false)]
         [InlineData(@"""%windir%\Gone\gone.exe"" -install", true)]
+        [InlineData(@"%windir%\present.exe minimized", true)]
         public void ValidatePathChecksOnlyPathsWithoutArguments(string value, bool valid)
         {
+            File.WriteAllText(Environment.ExpandEnvironmentVariables(@"%windir%\present.exe").Replace('\\', '/'), "");
             Assert.Equal(valid, RegistryScanner.validatePath(value));
         }
     }

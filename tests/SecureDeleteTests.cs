@@ -52,6 +52,32 @@ namespace ALREZO.Tests
             });
         }
 
+        // A file another stream holds without sharing is neither shredded nor reported as such.
+        [Fact]
+        public void ShreddingAFileHeldOpenFails()
+        {
+            Harness.OnUiThread(() =>
+            {
+                string file = Path.Combine(Path.GetTempPath(), "held-" + System.Guid.NewGuid().ToString("N"));
+                File.WriteAllText(file, "secret");
+                frmMain main = Harness.StartMain("");
+                try
+                {
+                    using (new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    {
+                        Assert.False(Common.secureDelete(file, 1));
+                    }
+                    Assert.NotEqual("", Common.getError());
+                    Assert.Equal("secret", File.ReadAllText(file));
+                }
+                finally
+                {
+                    Harness.CloseMain(main);
+                    File.Delete(file);
+                }
+            });
+        }
+
         // The bytes this process has written, from Linux's /proc/self/io.
         static long bytesWritten()
         {
