@@ -110,7 +110,8 @@ namespace ALREZO
 
         /// <summary>
         /// Passing false means loading is in progress: the marquee shows and both close controls
-        /// are disabled. Passing true reverses this.
+        /// and both paging buttons are disabled. Passing true reverses this for the close
+        /// controls; the paging buttons are set by the load's own queued update.
         /// </summary>
         public void toggleControls(bool flag)
         {
@@ -118,6 +119,8 @@ namespace ALREZO
             progress.Visible = !flag;
             btnClose.Enabled = flag;
             imageClose.Enabled = flag;
+            btnNext.Enabled &= flag;
+            btnPrev.Enabled &= flag;
             mMainForm.mLogger.logInfo($"dlgScanResults - toggleControls() ended");
         }
 
@@ -1501,8 +1504,8 @@ namespace ALREZO
             // mStartingGridRow to decide which items to skip.
             mStartingGridRow += MAX_ROWS_TO_SHOW;
 
-            // These button states are set early, and the load method's queued update sets them
-            // again once its rows are in.
+            // These button states are set early; the load method turns both off while it runs,
+            // and its queued update sets them again once its rows are in.
             if (mActualTotalItems > (mStartingGridRow + MAX_ROWS_TO_SHOW))
             {
                 btnNext.Enabled = true;

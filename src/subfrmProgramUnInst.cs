@@ -173,8 +173,8 @@ namespace ALREZO
                     else if (strPath.ToLower().StartsWith("msiexec.exe "))
                     {
                         // The StartsWith check guarantees a space, so Split yields at least two
-                        // fields. For "msiexec.exe /x abc", field 0 is the executable and field 1
-                        // is "/x".
+                        // fields. For "msiexec.exe /x abc", field 0 is the executable and all
+                        // that follows its space, "/x abc", is the arguments.
                         string[] arrFields = strPath.Split(' ');
                         ((frmMain)this.Parent.Parent).mLogger.logInfo("subfrmProgramUnInst - btnUninstall_Click() " + arrFields[0] + "," + arrFields[1]);
                         try
@@ -185,7 +185,7 @@ namespace ALREZO
                             // is not resolved through file associations.
                             mProcessStartInfo.UseShellExecute = false;
                             mProcessStartInfo.FileName = arrFields[0];
-                            mProcessStartInfo.Arguments = arrFields[1];
+                            mProcessStartInfo.Arguments = strPath.Substring(arrFields[0].Length + 1);
                             System.Diagnostics.Process.Start(mProcessStartInfo);
                         }
                         catch (Exception ex)
@@ -198,7 +198,17 @@ namespace ALREZO
                     {
                         try
                         {
-                            System.Diagnostics.Process.Start(strPath);
+                            // An unquoted command is split after ".exe " into the program and its
+                            // switches; without one the whole command is the program.
+                            int intExeEnd = strPath.ToLower().IndexOf(".exe ");
+                            if (intExeEnd > -1)
+                            {
+                                System.Diagnostics.Process.Start(strPath.Substring(0, intExeEnd + 4), strPath.Substring(intExeEnd + 5));
+                            }
+                            else
+                            {
+                                System.Diagnostics.Process.Start(strPath);
+                            }
                         }
                         catch (Exception ex)
                         {

@@ -984,8 +984,8 @@ namespace ALREZO
                             Common.setScanInternetErrorCount(mDisplayInternetErrorCount.ToString());
                         }));
 
-                        // The close flag and the list control are re-enabled only on this normal
-                        // path, after every section has been visited.
+                        // The close flag and the list control are re-enabled here, after every
+                        // section has been visited, or in the catch below if a scanner throws.
                         this.BeginInvoke(new Action(() =>
                         {
                             prgScanning.Visible = false;
@@ -1001,10 +1001,19 @@ namespace ALREZO
                 {
 
                 }
+                catch (Exception ex)
+                {
+                    // A scanner that threw skipped the re-enable at the end of the scan lambda,
+                    // so the close flag, the list control and the scan flag are set back here.
+                    ((frmMain)Parent.Parent).mLogger.logError("subfrmScanScanning - doScan() - Error: " + ex.Message);
+                    prgScanning.Visible = false;
+                    toggleControls(true);
+                    mScanInProgress = false;
+                }
                 finally
                 {
-                    // The finally block always opens the results panel, both after a normal finish
-                    // and after a stop, because the catch above swallows cancellation. The post
+                    // The finally block always opens the results panel, after a normal finish, a
+                    // stop or a scanner's exception, which the catches above swallow. The post
                     // lands after the control re-enable post queued at the end of the scan lambda.
                     this.BeginInvoke(new Action(() =>
                     {

@@ -147,6 +147,30 @@ namespace ALREZO.Tests
             Assert.Equal(2, texts.Count);
         }
 
+        // Switches after an unquoted path, and MsiExec's product code after a space, reach the
+        // uninstaller as its arguments.
+        [Fact]
+        public void UnquotedAndMsiExecEntriesPassTheirSwitches()
+        {
+            string id = Guid.NewGuid().ToString("N");
+            string exe = InstallUninstaller(Path.Combine(Path.GetTempPath(), "Switches" + id));
+            AddProgram("Switches" + id, "Switches " + id, "Switches Co", 1, 0, exe + " /S /norestart");
+            AddProgram("{" + id + "}", "Spaced " + id, "Msi Co", 3, 1, "MsiExec.exe /X {" + id + "} /qn");
+            List<string> texts = new List<string>();
+            Harness.OnUiThread(() =>
+            {
+                frmMain main = Harness.StartMain("");
+                subfrmProgramUnInst screen = OpenScreen(main);
+                Uninstall(screen, "Switches " + id, () => !Installed("Switches" + id), texts);
+                Uninstall(screen, "Spaced " + id, () => Logged("MsiExec.exe /X {" + id + "} /qn") > 0, texts);
+                Harness.CloseMain(main);
+            });
+            Registry.LocalMachine.DeleteSubKeyTree(UninstallKey + @"\{" + id + "}", false);
+            Registry.LocalMachine.DeleteSubKeyTree(UninstallKey + @"\Switches" + id, false);
+            Assert.Equal(1, Logged(exe + " /S /norestart"));
+            Assert.Equal(1, Logged("MsiExec.exe /X {" + id + "} /qn"));
+        }
+
         [Fact]
         public void UninstallWithNothingSelectedShowsTheMessage()
         {

@@ -273,6 +273,56 @@ namespace ALREZO.Tests
             });
         }
 
+        // A second click on Next while the next page loads does nothing: the page shows once.
+        [Fact]
+        public void DetailsNextClickedAgainWhileLoadingShowsThePageOnce()
+        {
+            Harness.OnUiThread(() =>
+            {
+                frmMain main = Harness.StartMain("");
+                Timer watch = new Timer { Interval = 50 };
+                DateTime settled = DateTime.MaxValue;
+                List<object> shown = null;
+                try
+                {
+                    main.mFrmScanScanning = new subfrmScanScanning();
+                    main.mFrmScanScanning.mFFCache = Enumerable.Range(0, 1600).Select(i => new INTERNETDATA { path = "/ff/cache/entry" + i, section = "FF Cache" }).ToList();
+                    typeof(subfrmScanScanning).GetField("mDisplayInternetErrorCount", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main.mFrmScanScanning, 1600L);
+                    main.hideCurrentPanel();
+                    main.showScanResultsPanel();
+                    watch.Tick += (s, e) =>
+                    {
+                        dlgScanResults dlg = Application.OpenForms.OfType<dlgScanResults>().FirstOrDefault();
+                        if (dlg == null || !Harness.Get<bool>(dlg, "mLoaded") || !Harness.Get<Button>(dlg, "btnClose").Enabled)
+                        {
+                            return;
+                        }
+                        if (settled == DateTime.MaxValue)
+                        {
+                            Harness.Get<Button>(dlg, "btnNext").PerformClick();
+                            Harness.Get<Button>(dlg, "btnNext").PerformClick();
+                            settled = DateTime.Now.AddSeconds(1);
+                        }
+                        else if (DateTime.Now > settled)
+                        {
+                            watch.Stop();
+                            shown = Harness.Get<DataGridView>(dlg, "dgvInternetResults").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["internetpath"].Value).ToList();
+                            Harness.Get<Button>(dlg, "btnClose").PerformClick();
+                        }
+                    };
+                    watch.Start();
+                    Invoke(main.mFrmScanResults, "lnkInternetResults_LinkClicked", null, null);
+
+                    Assert.Equal(Enumerable.Range(500, 500).Select(i => (object)("/ff/cache/entry" + i)), shown);
+                }
+                finally
+                {
+                    watch.Stop();
+                    Harness.CloseMain(main);
+                }
+            });
+        }
+
         // Only text that looks like a path is checked against the disk; " -" marks arguments.
         [Theory]
         [InlineData("seeded.ttf", true)]
