@@ -605,13 +605,13 @@ namespace ALREZO
                 Common.createTaskForStartupWithDelay(5, Common.TASK_NAME_ALERT1, "-randomalert");
                 Common.createTaskForStartupWithDelay(20, Common.TASK_NAME_ALERT2, "-randomalert");
 
-                string startdate = DateTime.Now.ToString("yyyy-MM-dd");
+                string startdate = DateTime.Now.AddMinutes(5).ToString("yyyy-MM-dd");
                 DateTime sfor = DateTime.Now.AddMinutes(5);
                 string starttime = sfor.ToString("HH:mm");
 
                 Common.createTaskOnceWithParams(startdate, starttime, "PCOP Alert 1 Once Only", "-randomalert");
 
-                string startdate2 = DateTime.Now.ToString("yyyy-MM-dd");
+                string startdate2 = DateTime.Now.AddMinutes(20).ToString("yyyy-MM-dd");
                 DateTime sfor2 = DateTime.Now.AddMinutes(20);
                 string starttime2 = sfor2.ToString("HH:mm");
 
@@ -739,8 +739,8 @@ namespace ALREZO
                     String serverVersion = arrLine2[1];
                     downloadURL = arrLine3[3];
 
-                    int thisVersionCode = Convert.ToInt32("2.0.1.7".Replace('.', '0'));
-                    int serverVersionCode = Convert.ToInt32(serverVersion.Replace('.', '0'));
+                    Version thisVersionCode = new Version("2.0.1.7");
+                    Version serverVersionCode = new Version(serverVersion);
 
                     if (serverVersionCode > thisVersionCode)
                     {
@@ -1042,30 +1042,37 @@ namespace ALREZO
             if (mCurrentPanel == (int)PANELS.SCAN_SCANNING || mCurrentPanel == (int)PANELS.SCAN_START || mCurrentPanel == (int)PANELS.SCAN_RESULTS)
             {
                 this.btnScan.Image = ALREZO.Properties.Resources.smartscan_b;
+                this.btnScan.Font = mFntLBNormal;
             }
             if (mCurrentPanel == (int)PANELS.SECURE_DELETE)
             {
                 this.btnSecureDelete.Image = ALREZO.Properties.Resources.fileshredder_b;
+                this.btnSecureDelete.Font = mFntLBNormal;
             }
             if (mCurrentPanel == (int)PANELS.MANAGE_STARTUP)
             {
                 this.btnManageStartup.Image = ALREZO.Properties.Resources.managestartup_b;
+                this.btnManageStartup.Font = mFntLBNormal;
             }
             if (mCurrentPanel == (int)PANELS.PROGRAM_UNINST)
             {
                 this.btnProgramUnInst.Image = ALREZO.Properties.Resources.programuninstaller_b;
+                this.btnProgramUnInst.Font = mFntLBNormal;
             }
             if (mCurrentPanel == (int)PANELS.WINDOWS_TOOLS)
             {
                 this.btnWindowsTools.Image = ALREZO.Properties.Resources.windowstools_b;
+                this.btnWindowsTools.Font = mFntLBNormal;
             }
             if (mCurrentPanel == (int)PANELS.SYSTEM_INFO)
             {
                 this.btnSystemInfo.Image = ALREZO.Properties.Resources.systeminfo_b;
+                this.btnSystemInfo.Font = mFntLBNormal;
             }
             if (mCurrentPanel == (int)PANELS.SETTINGS)
             {
                 this.btnSettings.Image = ALREZO.Properties.Resources.settings_b;
+                this.btnSettings.Font = mFntLBNormal;
             }
             mLogger.logInfo("frmMain - normalizeLBButtons()  ended");
         }

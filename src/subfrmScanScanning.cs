@@ -610,7 +610,7 @@ namespace ALREZO
 
                             this.BeginInvoke(new Action(() =>
                             {
-                                lblJunkCount.Text = mTotalJunkErrorCount.ToString();
+                                lblJunkCount.Text = mDisplayJunkErrorCount.ToString();
                                 lblScanKey.Text = percent.ToString() + "%";
                             }));
                         }
