@@ -380,7 +380,9 @@ namespace ALREZO
                     return;
                 }
                 if (pKey != null)
+                {
                     pKey.Close();
+                }
                 try
                 {
                     // pKey is reused for each child. A child that fails to open is skipped.
@@ -422,7 +424,9 @@ namespace ALREZO
                 }
             }
             if (pKey != null)
+            {
                 pKey.Close();
+            }
         }
 
         /// <summary>
@@ -456,7 +460,9 @@ namespace ALREZO
                 }
 
                 if (pKey != null)
+                {
                     pKey.Close();
+                }
                 try
                 {
                     pKey = key.OpenSubKey(path + "\\" + s);
@@ -474,7 +480,9 @@ namespace ALREZO
                         Boolean cond2 = false;
                         Boolean cond3 = false;
                         if (pKey != null)
+                        {
                             pKey.Close();
+                        }
                         try
                         {
                             pKey = key.OpenSubKey(path + "\\" + s + "\\OpenWithList");
@@ -492,7 +500,9 @@ namespace ALREZO
                             cond3 = true;
                         }
                         if (pKey != null)
+                        {
                             pKey.Close();
+                        }
                         try
                         {
                             pKey = key.OpenSubKey(path + "\\" + s + "\\OpenWithProgIds");
@@ -531,7 +541,9 @@ namespace ALREZO
                 }
             }
             if (pKey != null)
+            {
                 pKey.Close();
+            }
         }
 
         /// <summary>
