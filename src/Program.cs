@@ -19,10 +19,10 @@ namespace ALREZO
         [STAThread]
         static void Main(string[] args)
         {
-            bool result;
-            // result is false when another process already owns "PCOP22"; the mutex is kept in a
+            bool createdNew;
+            // createdNew is false when another process already owns "PCOP22"; the mutex is kept in a
             // static field so it stays alive for the whole run.
-            mutex = new System.Threading.Mutex(true, "PCOP22", out result);
+            mutex = new System.Threading.Mutex(true, "PCOP22", out createdNew);
 
             string cmdParam = "";
             if (args.Length > 0)
@@ -88,14 +88,14 @@ namespace ALREZO
                         // message.
                         System.IO.File.WriteAllText(path, cmdParam);
                     }
-                    if (!result)
+                    if (!createdNew)
                         return;
                 }
                 else
                 {
                     // Unrecognised arguments and -silentscan get the same duplicate-instance
                     // message as a normal start.
-                    if (!result)
+                    if (!createdNew)
                     {
                         System.Windows.Forms.MessageBox.Show("Application is already running! Exiting the application.", "ixvaLin PC Cleaner Pro");
                         return;
@@ -105,7 +105,7 @@ namespace ALREZO
             }
             else
             {
-                if (!result)
+                if (!createdNew)
                 {
                     System.Windows.Forms.MessageBox.Show("Application is already running! Exiting the application.", "ixvaLin PC Cleaner Pro");
                     return;
