@@ -56,7 +56,7 @@ namespace ALREZO
                 if (cmdParam == "-alert1" || cmdParam == "-alert2" || cmdParam == "-alert3" ||
                     cmdParam == "-alert4" || cmdParam == "-alert5")
                 {
-                    string d = System.IO.Path.GetTempPath();
+                    string tempDir = System.IO.Path.GetTempPath();
                     string path = "";
                     if (cmdParam == "-alert1")
                     {
@@ -82,7 +82,7 @@ namespace ALREZO
 
                     if (path != "")
                     {
-                        path = d + path;
+                        path = tempDir + path;
                         // The marker file is written before the instance check, so a second copy
                         // can still hand its alert to the running one and then exit without a
                         // message.
