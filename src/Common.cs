@@ -128,10 +128,9 @@ namespace ALREZO
             settings.addSecureDeleteToCtxMenu = "0";
             settings.autoMonthScanReport = "0";
             settings.repairAutomatically = "0";
-            string key = REGISTRY_MAIN_KEY;
             // The key must already exist. getLastScanOn and the counter getters create it when it
             // is absent.
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             settings.runAtStartup = (string)r.GetValue(REGKEY_SETTINGS_RUNATSTARTUP, "1");
             settings.setRestorePoint = (string)r.GetValue(REGKEY_SETTINGS_SETRESTOREPOINT, "1");
             settings.autoUpdateApp = (string)r.GetValue(REGKEY_SETTINGS_AUTOUPDATEAPP, "1");
@@ -149,8 +148,7 @@ namespace ALREZO
         public static void saveAppSettings(SETTINGS settings)
         {
             mMainForm.mLogger.logInfo("Common - saveAppSettings() started");
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
 
             r.SetValue(REGKEY_SETTINGS_RUNATSTARTUP, settings.runAtStartup);
             r.SetValue(REGKEY_SETTINGS_SETRESTOREPOINT, settings.setRestorePoint);
@@ -181,8 +179,7 @@ namespace ALREZO
             settings.fileAssoc = "1";
             settings.fileExtensions = "1";
             settings.customControls = "1";
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             settings.comActiveX = (string)r.GetValue(REGKEY_SCANSETTINGS_COMACTIVEX, "1");
             settings.uninstallEntries = (string)r.GetValue(REGKEY_SCANSETTINGS_UNINSTALL, "1");
             settings.fonts = (string)r.GetValue(REGKEY_SCANSETTINGS_FONTS, "1");
@@ -202,8 +199,7 @@ namespace ALREZO
         public static void saveScanSettings(SCAN_SETTINGS settings)
         {
             mMainForm.mLogger.logInfo("Common - saveScanSettings() started");
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
 
             r.SetValue(REGKEY_SCANSETTINGS_COMACTIVEX, settings.comActiveX);
             r.SetValue(REGKEY_SCANSETTINGS_UNINSTALL, settings.uninstallEntries);
@@ -242,8 +238,7 @@ namespace ALREZO
             settings.diskErrorLogFiles = "1";
             settings.downloadTempFolder = "1";
             settings.tempWindowsUpdateFolder = "1";
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             settings.windowsTempFiles = (string)r.GetValue(REGKEY_JUNKSETTINGS_WINDOWSTEMPFILES, "1");
             settings.fileSearchHistory = (string)r.GetValue(REGKEY_JUNKSETTINGS_FILESEARCHISTORY, "1");
             settings.flushRecycleBin = (string)r.GetValue(REGKEY_JUNKSETTINGS_FLUSHRECYCLEBIN, "1");
@@ -266,8 +261,7 @@ namespace ALREZO
         public static void saveJunkSettings(JUNK_SETTINGS settings)
         {
             mMainForm.mLogger.logInfo("Common - saveJunkSettings() started");
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
 
             r.SetValue(REGKEY_JUNKSETTINGS_WINDOWSTEMPFILES, settings.windowsTempFiles);
             r.SetValue(REGKEY_JUNKSETTINGS_FILESEARCHISTORY, settings.fileSearchHistory);
@@ -311,8 +305,7 @@ namespace ALREZO
             settings.EdgeCache = "1";
             settings.EdgeAutoComplete = "1";
             settings.EdgeCookies = "1";
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             settings.IE = (string)r.GetValue(REGKEY_BROWSERSETTINGS_IE, "1");
             settings.IECache = (string)r.GetValue(REGKEY_BROWSERSETTINGS_IECACHE, "1");
             settings.IEAutoComplete = (string)r.GetValue(REGKEY_BROWSERSETTINGS_IEAUTOCOMPLETE, "1");
@@ -337,8 +330,7 @@ namespace ALREZO
         public static void saveBrowserSettings(BROWSER_SETTINGS settings)
         {
             mMainForm.mLogger.logInfo("Common - saveBrowserSettings() started");
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
 
             r.SetValue(REGKEY_BROWSERSETTINGS_IE, settings.IE);
             r.SetValue(REGKEY_BROWSERSETTINGS_IECACHE, settings.IECache);
@@ -453,8 +445,7 @@ namespace ALREZO
         {
             mMainForm.mLogger.logInfo("Common - getTaskInfo() started");
             TASKINFO taskinfo = new TASKINFO();
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             if (r != null)
             {
                 taskinfo.type = (string)r.GetValue(REGKEY_TASK_VALUE_TYPE, "0");
@@ -518,8 +509,7 @@ namespace ALREZO
                 }
                 mMainForm.mLogger.logInfo("Common - createTaskOnce() " + date + "," + time);
             }
-            string rKey = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(rKey, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             r.SetValue(REGKEY_TASK_VALUE_TYPE, "1");
             r.SetValue(REGKEY_TASK_VALUE_DATE, date);
             r.SetValue(REGKEY_TASK_VALUE_TIME, time);
@@ -607,8 +597,7 @@ namespace ALREZO
                 td.Actions.Add(new ExecAction(exePath, "autostart", null));
                 ts.RootFolder.RegisterTaskDefinition(TASK_NAME, td);
             }
-            string rKey = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(rKey, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             r.SetValue(REGKEY_TASK_VALUE_TYPE, "2");
             r.SetValue(REGKEY_TASK_VALUE_WEEKLY_TIME, time);
             r.SetValue(REGKEY_TASK_VALUE_WEEKLY_SUN, sun?"1":"0");
@@ -687,8 +676,7 @@ namespace ALREZO
 
             ts.RootFolder.DeleteTask(taskName, true);
             ts.Dispose();
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             r.SetValue(REGKEY_TASK_VALUE_TYPE, "0");
             r.Close();
             mMainForm.mLogger.logInfo("Common - deleteTask() " + taskName);
@@ -1408,8 +1396,7 @@ namespace ALREZO
         public static void createPrivacyKey()
         {
             mMainForm.mLogger.logInfo("Common - createPrivacyKey() started");
-            string key = REGISTRY_MAIN_KEY_PARENT;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY_PARENT, true);
             r.CreateSubKey("Privacy");
             r.Close();
             mMainForm.mLogger.logInfo("Common - createPrivacyKey() ended");
@@ -1441,8 +1428,7 @@ namespace ALREZO
         public static void setLastScanOn(string val)
         {
             mMainForm.mLogger.logInfo("Common - setLastScanOn() started");
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             r.SetValue(REGKEY_LAST_SCAN_ON, val);
             r.Close();
             mMainForm.mLogger.logInfo("Common - setLastScanOn() ended");
@@ -1469,8 +1455,7 @@ namespace ALREZO
         public static void setScanRegistryErrorCount(string val)
         {
             mMainForm.mLogger.logInfo("Common - setScanRegistryErrorCount() started");
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             r.SetValue(REGKEY_SCAN_REGISTRY_ERROR_COUNT, val);
             r.Close();
             mMainForm.mLogger.logInfo("Common - setScanRegistryErrorCount() ended");
@@ -1497,8 +1482,7 @@ namespace ALREZO
         public static void setScanJunkErrorCount(string val)
         {
             mMainForm.mLogger.logInfo("Common - setScanJunkErrorCount() started");
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             r.SetValue(REGKEY_SCAN_JUNK_ERROR_COUNT, val);
             r.Close();
             mMainForm.mLogger.logInfo("Common - setScanJunkErrorCount() ended");
@@ -1525,8 +1509,7 @@ namespace ALREZO
         public static void setScanInternetErrorCount(string val)
         {
             mMainForm.mLogger.logInfo("Common - setScanInternetErrorCount() started");
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             r.SetValue(REGKEY_SCAN_INTERNET_ERROR_COUNT, val);
             r.Close();
             mMainForm.mLogger.logInfo("Common - setScanInternetErrorCount() ended");
@@ -1553,8 +1536,7 @@ namespace ALREZO
         public static void setStartupItemsCount(string val)
         {
             mMainForm.mLogger.logInfo("Common - setStartupItemsCount() started");
-            string key = REGISTRY_MAIN_KEY;
-            RegistryKey r = Registry.CurrentUser.OpenSubKey(key, true);
+            RegistryKey r = Registry.CurrentUser.OpenSubKey(REGISTRY_MAIN_KEY, true);
             r.SetValue(REGKEY_STARTUP_ITEMS_COUNT, val);
             r.Close();
             mMainForm.mLogger.logInfo("Common - setStartupItemsCount() ended");
