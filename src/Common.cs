@@ -482,10 +482,9 @@ namespace ALREZO
                 string exePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 // Invariant culture keeps parsing independent of the user's regional date
                 // settings.
-                CultureInfo enUS = CultureInfo.InvariantCulture;
                 try
                 {
-                    dateTime = DateTime.ParseExact(date + " " + time, "yyyy-MM-dd HH:mm", enUS);
+                    dateTime = DateTime.ParseExact(date + " " + time, "yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
@@ -532,10 +531,9 @@ namespace ALREZO
             {
                 string exePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 bool bError = false;
-                CultureInfo enUS = CultureInfo.InvariantCulture;
                 try
                 {
-                    dateTime = DateTime.ParseExact(date + " " + time, "yyyy-MM-dd HH:mm", enUS);
+                    dateTime = DateTime.ParseExact(date + " " + time, "yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {
@@ -572,10 +570,9 @@ namespace ALREZO
             using (TaskService ts = new TaskService())
             {
                 string exePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-                CultureInfo enUS = CultureInfo.InvariantCulture;
                 // Only the time of day matters for a weekly trigger. Today's date is prepended
                 // just to build a full DateTime for StartBoundary.
-                DateTime sdt = DateTime.ParseExact(DateTime.Now.ToString("yyyy-MM-dd") + " " + time, "yyyy-MM-dd HH:mm", enUS);
+                DateTime sdt = DateTime.ParseExact(DateTime.Now.ToString("yyyy-MM-dd") + " " + time, "yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
                 TaskDefinition td = ts.NewTask();
                 td.RegistrationInfo.Description = "PCOP22- Run Weekly";
                 // Builds the DaysOfTheWeek bit mask: Sunday 1, Monday 2, up to Saturday 64. For
