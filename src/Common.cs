@@ -499,8 +499,8 @@ namespace ALREZO
                     // Highest run level makes the task start elevated, which lets the scan write
                     // to HKLM.
                     td.Principal.RunLevel = TaskRunLevel.Highest;
-                    TimeTrigger dailyTrigger = new TimeTrigger() { StartBoundary = dateTime };
-                    td.Triggers.Add(dailyTrigger);
+                    TimeTrigger tt = new TimeTrigger() { StartBoundary = dateTime };
+                    td.Triggers.Add(tt);
                     td.Actions.Add(new ExecAction(exePath, "autostart", null));
                     // Registering under an existing name replaces that task, so only one TASK_NAME
                     // task exists at a time. Once, weekly and this path all share it.
@@ -546,8 +546,8 @@ namespace ALREZO
                     TaskDefinition td = ts.NewTask();
                     td.RegistrationInfo.Description = title;
                     td.Principal.RunLevel = TaskRunLevel.Highest;
-                    TimeTrigger dailyTrigger = new TimeTrigger() { StartBoundary = dateTime };
-                    td.Triggers.Add(dailyTrigger);
+                    TimeTrigger tt = new TimeTrigger() { StartBoundary = dateTime };
+                    td.Triggers.Add(tt);
                     td.Actions.Add(new ExecAction(exePath, args, null));
                     ts.RootFolder.RegisterTaskDefinition(title, td);
                 }
