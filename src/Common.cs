@@ -712,10 +712,10 @@ namespace ALREZO
                         sysinfo.osServicePack = instance["CSDVersion"].ToString();
                 }
 
-                string str = "";
-                string str1 = "";
-                string str2 = "";
-                string str3 = "";
+                string totalRAM = "";
+                string totalGB = "";
+                string freeRAM = "";
+                string freeGB = "";
                 ManagementObjectSearcher searcher1 = new ManagementObjectSearcher();
                 searcher1.Query = new ObjectQuery("Select * From Win32_OperatingSystem");
                 foreach (ManagementObject instance in searcher1.Get())
@@ -723,28 +723,28 @@ namespace ALREZO
                     // TotalVisibleMemorySize is reported in kilobytes, so dividing by 1048576
                     // (1024 × 1024) gives gigabytes. For example, 16777216 KB becomes "16 GB". The
                     // value is rounded to whole gigabytes before any further arithmetic.
-                    str = string.Format("{0} GB", Math.Round(Convert.ToDouble(instance["TotalVisibleMemorySize"]) / 1048576));
+                    totalRAM = string.Format("{0} GB", Math.Round(Convert.ToDouble(instance["TotalVisibleMemorySize"]) / 1048576));
                     // The same figure without the unit, kept so later lines can parse it back to a
                     // number.
-                    str1 = string.Format("{0}", Math.Round(Convert.ToDouble(instance["TotalVisibleMemorySize"]) / 1048576));
+                    totalGB = string.Format("{0}", Math.Round(Convert.ToDouble(instance["TotalVisibleMemorySize"]) / 1048576));
 
-                    sysinfo.totalRAM = str;
-                    if (String.IsNullOrWhiteSpace(str)) break;
+                    sysinfo.totalRAM = totalRAM;
+                    if (String.IsNullOrWhiteSpace(totalRAM)) break;
 
-                    str2 = string.Format("{0} GB", Math.Round(Convert.ToDouble(instance["FreePhysicalMemory"]) / 1048576));
-                    str3 = string.Format("{0}", Math.Round(Convert.ToDouble(instance["FreePhysicalMemory"]) / 1048576));
+                    freeRAM = string.Format("{0} GB", Math.Round(Convert.ToDouble(instance["FreePhysicalMemory"]) / 1048576));
+                    freeGB = string.Format("{0}", Math.Round(Convert.ToDouble(instance["FreePhysicalMemory"]) / 1048576));
 
-                    sysinfo.freeRAM = str2;
-                    if(String.IsNullOrWhiteSpace(str2)) break;
+                    sysinfo.freeRAM = freeRAM;
+                    if(String.IsNullOrWhiteSpace(freeRAM)) break;
 
                     // The percentage is computed from the rounded whole-gigabyte figures, not the
                     // raw kilobyte counts. With 16 GB total and 6 GB free it gives 37.5. A machine
                     // reporting under 0.5 GB total rounds to 0 and the division yields Infinity or
                     // NaN as text.
-                    sysinfo.precentageFree = ((Math.Round(Convert.ToDouble(str3)) * 100) / Math.Round(Convert.ToDouble(str1))).ToString();
+                    sysinfo.precentageFree = ((Math.Round(Convert.ToDouble(freeGB)) * 100) / Math.Round(Convert.ToDouble(totalGB))).ToString();
                     // Used RAM is likewise total minus free in whole gigabytes. 16 - 6 gives "10
                     // GB".
-                    sysinfo.usedRAM = (Math.Round(Convert.ToDouble(str1)) - Math.Round(Convert.ToDouble(str3))).ToString() + " GB";
+                    sysinfo.usedRAM = (Math.Round(Convert.ToDouble(totalGB)) - Math.Round(Convert.ToDouble(freeGB))).ToString() + " GB";
                 }
 
                 // CentralProcessor\0 describes the first logical processor only. Its name and
