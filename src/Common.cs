@@ -759,8 +759,7 @@ namespace ALREZO
                       sysinfo.cpuVendor = rkey.GetValue("VendorIdentifier").ToString();
                 }
 
-                string machineName = System.Environment.MachineName;
-                sysinfo.machineName = machineName;
+                sysinfo.machineName = System.Environment.MachineName;
 
                 ManagementObjectSearcher searcher3 = new ManagementObjectSearcher();
                 searcher3.Query = new ObjectQuery("Select * From Win32_VideoController");
