@@ -795,18 +795,18 @@ namespace ALREZO
                 foreach (ManagementObject instance in searcher6.Get())
                 {
                     sysinfo.monitorName = (string)instance["Description"];
-                    uint i = 0;
-                    uint j = 0;
+                    uint height = 0;
+                    uint width = 0;
                     if (instance["ScreenHeight"] != null)
-                        i = (uint)instance["ScreenHeight"];
+                        height = (uint)instance["ScreenHeight"];
                     if (instance["ScreenWidth"] != null)
-                        j = (uint)instance["ScreenWidth"];
+                        width = (uint)instance["ScreenWidth"];
                     // Height and width are stored only when a width was reported, so a monitor
                     // without a width leaves both fields unset.
-                    if (j != 0)
+                    if (width != 0)
                     {
-                        sysinfo.screenHeight = i.ToString();
-                        sysinfo.screenWidth = j.ToString();
+                        sysinfo.screenHeight = height.ToString();
+                        sysinfo.screenWidth = width.ToString();
                     }
                 }
 
