@@ -914,8 +914,8 @@ namespace ALREZO
 
             try
             {
-                ManagementObjectSearcher Device1 = new ManagementObjectSearcher("SELECT * FROM Win32_DiskDrive");
-                foreach (ManagementObject disk in Device1.Get())
+                ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_DiskDrive");
+                foreach (ManagementObject disk in searcher.Get())
                 {
                     // Each physical disk overwrites the serial number, so with several disks the
                     // last one enumerated is reported, whichever drive was asked for. A disk that
@@ -974,8 +974,8 @@ namespace ALREZO
                 sysdeviceinfo.manufacturer = rkey.GetValue("VendorIdentifier").ToString();
             }
 
-            ManagementObjectSearcher searcher4 = new ManagementObjectSearcher("select * from Win32_Processor");
-            foreach (ManagementObject instance in searcher4.Get())
+            ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from Win32_Processor");
+            foreach (ManagementObject instance in searcher.Get())
             {
                 uint freq = (uint)instance["MaxClockSpeed"];
                 uint cache2 = (uint)instance["L2CacheSize"];
