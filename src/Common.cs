@@ -1102,14 +1102,14 @@ namespace ALREZO
                     }
                     using (key)
                     {
-                        string[] startupKeys = key.GetValueNames();
-                        mMainForm.mLogger.logInfo("Common - GetStartupAppsFromRegistry() Valuenames in startupkey=" + startupKeys.Length);
+                        string[] valueNames = key.GetValueNames();
+                        mMainForm.mLogger.logInfo("Common - GetStartupAppsFromRegistry() Valuenames in startupkey=" + valueNames.Length);
 
-                        foreach (string val in startupKeys)
+                        foreach (string valueName in valueNames)
                         {
-                            string loc = (string)key.GetValue(val, "");
+                            string loc = (string)key.GetValue(valueName, "");
                             STARTUPAPP app = new STARTUPAPP();
-                            app.name = val;
+                            app.name = valueName;
                             app.location = loc;
                             if (i == 0)
                             {
