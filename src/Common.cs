@@ -1182,14 +1182,14 @@ namespace ALREZO
             // Cleared first so getError() reports only this call's failure.
             mError = "";
 
-            StringBuilder tmp = new StringBuilder("");
+            StringBuilder fileData = new StringBuilder("");
             foreach (STARTUPAPP app in lst)
             {
-                tmp.Append(app.name).Append("\n").Append(app.location).Append("\n").Append(app.registryKey).Append("\n");
+                fileData.Append(app.name).Append("\n").Append(app.location).Append("\n").Append(app.registryKey).Append("\n");
             }
             try
             {
-                System.IO.File.WriteAllText(file, tmp.ToString());
+                System.IO.File.WriteAllText(file, fileData.ToString());
             }
             catch (Exception e)
             {
