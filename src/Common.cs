@@ -1214,16 +1214,16 @@ namespace ALREZO
             {
                 // The writer ends every field with "\n", so splitting leaves one trailing empty
                 // element. Two apps give 7 elements.
-                string[] apps = System.IO.File.ReadAllText(file).Split('\n');
+                string[] lines = System.IO.File.ReadAllText(file).Split('\n');
                 // The loop only starts a group when all three lines exist. With 7 elements it
                 // reads groups at 0 and 3, then stops because 6 + 2 is not below 7. A partial
                 // group at the end is dropped rather than read past the array.
-                for (int i = 0; i + 2 < apps.Length; i = i + 3)
+                for (int i = 0; i + 2 < lines.Length; i = i + 3)
                 {
                     STARTUPAPP app = new STARTUPAPP();
-                    app.name = apps[i];
-                    app.location = apps[i + 1];
-                    app.registryKey = apps[i + 2];
+                    app.name = lines[i];
+                    app.location = lines[i + 1];
+                    app.registryKey = lines[i + 2];
                     lstRet.Add(app);
                 }
             }
