@@ -1544,8 +1544,7 @@ namespace ALREZO
         /// </summary>
         public static string getDownloadsFolder()
         {
-            string downdir = Environment.GetEnvironmentVariable("USERPROFILE") + @"\Downloads";
-            return downdir;
+            return Environment.GetEnvironmentVariable("USERPROFILE") + @"\Downloads";
         }
 
         /// <summary>
