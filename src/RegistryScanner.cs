@@ -470,15 +470,15 @@ namespace ALREZO
                 catch (Exception) { continue; }
                 if (pKey != null)
                 {
-                    Boolean cond1 = false;
+                    Boolean error = false;
                     if (pKey.GetSubKeyNames().Length == 0)
                     {
-                        cond1 = true;
+                        error = true;
                     }
                     else
                     {
-                        Boolean cond2 = false;
-                        Boolean cond3 = false;
+                        Boolean noOpenWithProgIds = false;
+                        Boolean noOpenWithList = false;
                         if (pKey != null)
                         {
                             pKey.Close();
@@ -487,17 +487,17 @@ namespace ALREZO
                         {
                             pKey = key.OpenSubKey(path + "\\" + s + "\\OpenWithList");
                         }
-                        catch (Exception) { cond3 = true; }
-                        if (cond3 == false && pKey != null)
+                        catch (Exception) { noOpenWithList = true; }
+                        if (noOpenWithList == false && pKey != null)
                         {
                             if (pKey.GetValueNames().Length == 0)
                             {
-                                cond3 = true;
+                                noOpenWithList = true;
                             }
                         }
                         else
                         {
-                            cond3 = true;
+                            noOpenWithList = true;
                         }
                         if (pKey != null)
                         {
@@ -507,27 +507,27 @@ namespace ALREZO
                         {
                             pKey = key.OpenSubKey(path + "\\" + s + "\\OpenWithProgIds");
                         }
-                        catch (Exception) { cond2 = true; }
+                        catch (Exception) { noOpenWithProgIds = true; }
 
-                        if (cond2 == false && pKey != null)
+                        if (noOpenWithProgIds == false && pKey != null)
                         {
                             if (pKey.GetValueNames().Length == 0)
                             {
-                                cond2 = true;
+                                noOpenWithProgIds = true;
                             }
                         }
                         else
                         {
-                            cond2 = true;
+                            noOpenWithProgIds = true;
                         }
 
-                        if (cond2 == true && cond3 == true)
+                        if (noOpenWithProgIds == true && noOpenWithList == true)
                         {
-                            cond1 = true;
+                            error = true;
                         }
                     }
 
-                    if (cond1 == true)
+                    if (error == true)
                     {
                         KEYDATA item = new KEYDATA();
                         item.hive = key;
