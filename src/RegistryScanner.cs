@@ -1282,8 +1282,7 @@ namespace ALREZO
                         try
                         {
                             // Only the value named by keyname is removed; the key itself stays.
-                            String basePath = item.path;
-                            RegistryKey pKey = item.hive.OpenSubKey(basePath, true);
+                            RegistryKey pKey = item.hive.OpenSubKey(item.path, true);
                             if (pKey != null)
                             {
                                 pKey.DeleteValue(item.keyname);
@@ -1305,8 +1304,7 @@ namespace ALREZO
                     {
                         try
                         {
-                            String basePath = item.path;
-                            RegistryKey pKey = item.hive.OpenSubKey(basePath, true);
+                            RegistryKey pKey = item.hive.OpenSubKey(item.path, true);
                             if (pKey != null)
                             {
                                 pKey.DeleteValue(item.keyname);
@@ -1354,8 +1352,7 @@ namespace ALREZO
                     {
                         try
                         {
-                            String basePath = item.path;
-                            RegistryKey pKey = item.hive.OpenSubKey(basePath, true);
+                            RegistryKey pKey = item.hive.OpenSubKey(item.path, true);
                             if (pKey != null)
                             {
                                 pKey.DeleteValue(item.keyname);
@@ -1378,8 +1375,7 @@ namespace ALREZO
                     {
                         try
                         {
-                            String basePath = item.path;
-                            RegistryKey pKey = item.hive.OpenSubKey(basePath, true);
+                            RegistryKey pKey = item.hive.OpenSubKey(item.path, true);
                             if (pKey != null)
                             {
                                 pKey.DeleteValue(item.keyname);
@@ -1401,8 +1397,7 @@ namespace ALREZO
                     {
                         try
                         {
-                            String basePath = item.path;
-                            RegistryKey pKey = item.hive.OpenSubKey(basePath, true);
+                            RegistryKey pKey = item.hive.OpenSubKey(item.path, true);
                             if (pKey != null)
                             {
                                 pKey.DeleteValue(item.keyname);
