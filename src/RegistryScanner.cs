@@ -272,8 +272,7 @@ namespace ALREZO
             {
                 // Recursion is depth-first, so each key's values come before the values of its
                 // subkeys.
-                String sKey = path + "\\" + s;
-                enumerateKeys(key, sKey, ref lstData);
+                enumerateKeys(key, path + "\\" + s, ref lstData);
             }
         }
 
@@ -345,8 +344,7 @@ namespace ALREZO
             pKey.Close();
             foreach (String s in arrSubKeyNames)
             {
-                String sKey = path == "" ? s : path + "\\" + s;
-                enumerateKeysForDeepScan(key, sKey, ref lstData, skipMicrosoft);
+                enumerateKeysForDeepScan(key, path == "" ? s : path + "\\" + s, ref lstData, skipMicrosoft);
             }
         }
 
@@ -929,8 +927,7 @@ namespace ALREZO
                             {
                                 if (subVendor != "Windows" && subVendor != "Windows NT")
                                 {
-                                    String path2 = path + "\\" + subVendor;
-                                    enumerateKeys(HKLM, path2, ref lstData);
+                                    enumerateKeys(HKLM, path + "\\" + subVendor, ref lstData);
                                 }
                             }
                         }
