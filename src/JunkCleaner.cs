@@ -398,7 +398,7 @@ namespace ALREZO
 
             foreach (JUNKDATA elem in lstErrors)
             {
-                string path = (elem).path;
+                string path = elem.path;
                 if (System.IO.File.Exists(path))
                 {
                     try
