@@ -158,15 +158,15 @@ namespace ALREZO
         public static int fileSearchHistory()
         {
             mMainForm.mLogger.logInfo("JunkCleaner - fileSearchHistory() started");
-            int nSubKeyCount = 0;
+            int nValueCount = 0;
             Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\WordWheelQuery");
             if (regKey == null)
                 return 0;
-            nSubKeyCount = regKey.GetValueNames().Length;
+            nValueCount = regKey.GetValueNames().Length;
             regKey.Close();
 
             mMainForm.mLogger.logInfo("JunkCleaner - fileSearchHistory() ended");
-            return nSubKeyCount;
+            return nValueCount;
         }
         public static List<JUNKDATA> getRecycleBin()
         {
@@ -199,15 +199,15 @@ namespace ALREZO
         public static int runCommandHistory()
         {
             mMainForm.mLogger.logInfo("JunkCleaner - runCommandHistory() started");
-            int nSubKeyCount = 0;
+            int nValueCount = 0;
             Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\RunMRU");
             if (regKey == null)
                 return 0;
-            nSubKeyCount = regKey.GetValueNames().Length;
+            nValueCount = regKey.GetValueNames().Length;
             regKey.Close();
 
             mMainForm.mLogger.logInfo("JunkCleaner - runCommandHistory() ended");
-            return nSubKeyCount;
+            return nValueCount;
         }
         public static List<KEYDATA> documentsHistory()
         {
