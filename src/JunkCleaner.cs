@@ -241,11 +241,11 @@ namespace ALREZO
             string userName = Environment.UserName;
             // Built from the user name under C:\Users, so it assumes profiles live on that drive
             // and folder.
-            string sFile1 = @"C:\Users\" + userName + @"\AppData\Roaming\Microsoft\Windows\Start Menu\Programs";
-            string sFile2 = @"C:\Users\" + userName + @"\AppData\Roaming\Microsoft\Windows\Recent";
+            string startMenuFolder = @"C:\Users\" + userName + @"\AppData\Roaming\Microsoft\Windows\Start Menu\Programs";
+            string recentFolder = @"C:\Users\" + userName + @"\AppData\Roaming\Microsoft\Windows\Recent";
 
-            List<JUNKDATA> files1 = enumerateLNKFiles(sFile1, SECTION_PROGSHORTCUTS);
-            List<JUNKDATA> files2 = enumerateLNKFiles(sFile2, SECTION_PROGSHORTCUTS);
+            List<JUNKDATA> files1 = enumerateLNKFiles(startMenuFolder, SECTION_PROGSHORTCUTS);
+            List<JUNKDATA> files2 = enumerateLNKFiles(recentFolder, SECTION_PROGSHORTCUTS);
 
             // The Recent folder's shortcuts are checked along with the Start Menu's.
             files1.AddRange(files2);
