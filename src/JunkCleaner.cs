@@ -256,8 +256,8 @@ namespace ALREZO
                 dynamic folder = shell.NameSpace(Path.GetDirectoryName(itemPath));
                 // The shortcut is looked up by file name inside its parent folder's Shell item
                 // list. GetLink then gives the link object whose Target holds the resolved path.
-                dynamic newFile = folder.Items().Item(Path.GetFileName(itemPath));
-                string lnkPath = ((Shell32.ShellLinkObject)newFile.GetLink).Target.Path;
+                dynamic lnkItem = folder.Items().Item(Path.GetFileName(itemPath));
+                string lnkPath = ((Shell32.ShellLinkObject)lnkItem.GetLink).Target.Path;
                 // A target that is neither a file nor a folder is treated as broken, and the
                 // shortcut is listed for deletion. An advertised shortcut has no target path and
                 // is left alone.
