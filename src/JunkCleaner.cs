@@ -320,9 +320,9 @@ namespace ALREZO
             mMainForm.mLogger.logInfo("JunkCleaner - logFiles() started");
             List<JUNKDATA> files = new List<JUNKDATA>();
             // Expands to the Windows folder plus \Logs, for example C:\Windows\Logs.
-            string sFile = Environment.ExpandEnvironmentVariables("%systemroot%") + @"\Logs";
+            string logsFolder = Environment.ExpandEnvironmentVariables("%systemroot%") + @"\Logs";
 
-            List<JUNKDATA> filesx = enumerateFiles(sFile, SECTION_LOGFILES);
+            List<JUNKDATA> filesx = enumerateFiles(logsFolder, SECTION_LOGFILES);
 
             mMainForm.mLogger.logInfo("JunkCleaner - logFiles() ended");
 
@@ -340,14 +340,14 @@ namespace ALREZO
         {
             mMainForm.mLogger.logInfo("JunkCleaner - tempFolder() started");
             List<JUNKDATA> files = new List<JUNKDATA>();
-            string sFile = Path.GetTempPath();
+            string tempPath = Path.GetTempPath();
             // Drops "\Roaming" from %appdata% to reach AppData. For example,
             // C:\Users\a\AppData\Roaming becomes C:\Users\a\AppData\Local\Temp.
-            string allUsersFolder = Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + @"\Local\Temp";
-            List<JUNKDATA> files0 = enumerateFiles(sFile, SECTION_TEMPFOLDER);
-            if (String.Compare(Path.GetFullPath(allUsersFolder.Replace('\\', Path.DirectorySeparatorChar)).TrimEnd(Path.DirectorySeparatorChar), Path.GetFullPath(sFile).TrimEnd(Path.DirectorySeparatorChar), true) != 0)
+            string localTempFolder = Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + @"\Local\Temp";
+            List<JUNKDATA> files0 = enumerateFiles(tempPath, SECTION_TEMPFOLDER);
+            if (String.Compare(Path.GetFullPath(localTempFolder.Replace('\\', Path.DirectorySeparatorChar)).TrimEnd(Path.DirectorySeparatorChar), Path.GetFullPath(tempPath).TrimEnd(Path.DirectorySeparatorChar), true) != 0)
             {
-                List<JUNKDATA> files1 = enumerateFiles(allUsersFolder, SECTION_TEMPFOLDER);
+                List<JUNKDATA> files1 = enumerateFiles(localTempFolder, SECTION_TEMPFOLDER);
                 files0.AddRange(files1);
             }
             mMainForm.mLogger.logInfo("JunkCleaner - tempFolder() ended");
