@@ -363,9 +363,9 @@ namespace ALREZO
             List<JUNKDATA> files = new List<JUNKDATA>();
             // Same derivation without "Local". For example, C:\Users\a\AppData\Roaming becomes
             // C:\Users\a\AppData\Temp.
-            string allUsersFolder = Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + @"\Temp";
+            string appDataTempFolder = Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + @"\Temp";
 
-            List<JUNKDATA> filesx = enumerateFiles(allUsersFolder, SECTION_DOWNLOADSTEMPFOLDER);
+            List<JUNKDATA> filesx = enumerateFiles(appDataTempFolder, SECTION_DOWNLOADSTEMPFOLDER);
             mMainForm.mLogger.logInfo("JunkCleaner - downloadsTempFolder() ended");
 
             return filesx;
