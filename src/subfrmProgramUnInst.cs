@@ -179,14 +179,14 @@ namespace ALREZO
                         ((frmMain)this.Parent.Parent).mLogger.logInfo("subfrmProgramUnInst - btnUninstall_Click() " + arrFields[0] + "," + arrFields[1]);
                         try
                         {
-                            ProcessStartInfo mProcessStartInfo = new ProcessStartInfo();
-                            mProcessStartInfo.CreateNoWindow = false;
+                            ProcessStartInfo processStartInfo = new ProcessStartInfo();
+                            processStartInfo.CreateNoWindow = false;
                             // With the shell turned off, FileName is started as an executable and
                             // is not resolved through file associations.
-                            mProcessStartInfo.UseShellExecute = false;
-                            mProcessStartInfo.FileName = arrFields[0];
-                            mProcessStartInfo.Arguments = strPath.Substring(arrFields[0].Length + 1);
-                            System.Diagnostics.Process.Start(mProcessStartInfo);
+                            processStartInfo.UseShellExecute = false;
+                            processStartInfo.FileName = arrFields[0];
+                            processStartInfo.Arguments = strPath.Substring(arrFields[0].Length + 1);
+                            System.Diagnostics.Process.Start(processStartInfo);
                         }
                         catch (Exception ex)
                         {
