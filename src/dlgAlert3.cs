@@ -40,10 +40,10 @@ namespace ALREZO
 
 		private void dlgAlert3_Load(object sender, EventArgs e)
 		{
-			Rectangle bounds = Screen.PrimaryScreen.Bounds;
-			int num = bounds.Width - base.Size.Width;
-			int num2 = Screen.PrimaryScreen.WorkingArea.Bottom - base.Height;
-			base.Location = new Point(num, num2);
+			Rectangle screenSize = Screen.PrimaryScreen.Bounds;
+			int x = screenSize.Width - base.Size.Width;
+			int y = Screen.PrimaryScreen.WorkingArea.Bottom - base.Height;
+			base.Location = new Point(x, y);
 		}
 		public void init(string count)
 		{

@@ -32,10 +32,10 @@ namespace ALREZO
 
 		private void dlgAlert5_Load(object sender, EventArgs e)
 		{
-			Rectangle bounds = Screen.PrimaryScreen.Bounds;
-			int x = bounds.Width - base.Size.Width;
-			int num = Screen.PrimaryScreen.WorkingArea.Bottom - base.Height;
-			base.Location = new Point(x, num);
+			Rectangle screenSize = Screen.PrimaryScreen.Bounds;
+			int x = screenSize.Width - base.Size.Width;
+			int y = Screen.PrimaryScreen.WorkingArea.Bottom - base.Height;
+			base.Location = new Point(x, y);
 		}
 
 		public void init(string count)
