@@ -47,8 +47,7 @@ namespace ALREZO
 		}
 		public void init(string count)
 		{
-			string message = "Facing slow PC performance? Why not deactivate the " + count + " startup items that are making your computer run slow!";
-			this.lblMessage.Text = message;
+			this.lblMessage.Text = "Facing slow PC performance? Why not deactivate the " + count + " startup items that are making your computer run slow!";
 		}
 
         private void btnGo_Click(object sender, EventArgs e)

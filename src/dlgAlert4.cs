@@ -52,8 +52,7 @@ namespace ALREZO
 		}
 		public void init(string count)
 		{
-			string message = "PC Cleaner Pro has found "+ count + " Issues on your System in the last scan performed. It is recommended to fix these issues to improve your computer performance.";
-			this.lblMessage.Text = message;
+			this.lblMessage.Text = "PC Cleaner Pro has found "+ count + " Issues on your System in the last scan performed. It is recommended to fix these issues to improve your computer performance.";
 		}
 
 		private void btnGo_Click(object sender, EventArgs e)

@@ -40,8 +40,7 @@ namespace ALREZO
 
 		public void init(string count)
         {
-			string message = "It's been " + count + " days since you used your PC Cleaner Pro to clear your device’s junk.";
-			lblMessage.Text = message;
+			lblMessage.Text = "It's been " + count + " days since you used your PC Cleaner Pro to clear your device’s junk.";
 		}
 
 		private void imageClose_Click(object sender, EventArgs e)
