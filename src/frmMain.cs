@@ -606,14 +606,12 @@ namespace ALREZO
                 Common.createTaskForStartupWithDelay(20, Common.TASK_NAME_ALERT2, "-randomalert");
 
                 string startdate = DateTime.Now.AddMinutes(5).ToString("yyyy-MM-dd");
-                DateTime sfor = DateTime.Now.AddMinutes(5);
-                string starttime = sfor.ToString("HH:mm");
+                string starttime = DateTime.Now.AddMinutes(5).ToString("HH:mm");
 
                 Common.createTaskOnceWithParams(startdate, starttime, "PCOP Alert 1 Once Only", "-randomalert");
 
                 string startdate2 = DateTime.Now.AddMinutes(20).ToString("yyyy-MM-dd");
-                DateTime sfor2 = DateTime.Now.AddMinutes(20);
-                string starttime2 = sfor2.ToString("HH:mm");
+                string starttime2 = DateTime.Now.AddMinutes(20).ToString("HH:mm");
 
                 Common.createTaskOnceWithParams(startdate2, starttime2, "PCOP Alert 2 Once Only", "-randomalert");
 
