@@ -737,7 +737,7 @@ namespace ALREZO
                     String serverVersion = arrLine2[1];
                     downloadURL = arrLine3[3];
 
-                    Version thisVersionCode = new Version("2.0.1.7");
+                    Version thisVersionCode = new Version(Common.APP_VERSION);
                     Version serverVersionCode = new Version(serverVersion);
 
                     if (serverVersionCode > thisVersionCode)
