@@ -79,7 +79,7 @@ namespace ALREZO
         {
             mLogger.logInfo("frmMain - init() started");
 
-            lblVersion.Text = "VER 2.0.1.7";
+            lblVersion.Text = "VER " + Common.APP_VERSION;
             contextMenuStrip1.ForeColor = Color.White;
             contextMenuStrip1.BackColor = Color.FromArgb(58, 121, 184);
             this.notifyIcon1.ContextMenuStrip = contextMenuStrip1;
