@@ -854,7 +854,7 @@ namespace ALREZO
             int days = 0;
             if (dTimeSpan.TotalDays > 0.1)
             {
-                days = ((int)dTimeSpan.TotalDays);
+                days = (int)dTimeSpan.TotalDays;
             }
 
             newAlert.init(days.ToString());
