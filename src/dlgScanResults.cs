@@ -113,14 +113,14 @@ namespace ALREZO
         /// and both paging buttons are disabled. Passing true reverses this for the close
         /// controls; the paging buttons are set by the load's own queued update.
         /// </summary>
-        public void toggleControls(bool flag)
+        public void toggleControls(bool enabled)
         {
             mMainForm.mLogger.logInfo($"dlgScanResults - toggleControls() started");
-            progress.Visible = !flag;
-            btnClose.Enabled = flag;
-            imageClose.Enabled = flag;
-            btnNext.Enabled &= flag;
-            btnPrev.Enabled &= flag;
+            progress.Visible = !enabled;
+            btnClose.Enabled = enabled;
+            imageClose.Enabled = enabled;
+            btnNext.Enabled &= enabled;
+            btnPrev.Enabled &= enabled;
             mMainForm.mLogger.logInfo($"dlgScanResults - toggleControls() ended");
         }
 
