@@ -1363,15 +1363,15 @@ namespace ALREZO
 
                     // The ignore entry is rebuilt from the grid text. The hive is turned back from
                     // its short form, and section is left empty whatever scansection held.
-                    KEYDATA tmp = default(KEYDATA);
-                    tmp.hive = RegistryScanner.shortStringToHive(hive);
-                    tmp.path = path;
-                    tmp.keyname = keyname;
-                    tmp.keyvalue = keyvalue;
-                    tmp.section = "";
+                    KEYDATA item = default(KEYDATA);
+                    item.hive = RegistryScanner.shortStringToHive(hive);
+                    item.path = path;
+                    item.keyname = keyname;
+                    item.keyvalue = keyvalue;
+                    item.section = "";
                     // The entry goes into the static ignore list shared through RegistryScanner.
                     // It is written to disk when the dialog closes.
-                    RegistryScanner.mUserIgnoreList.Add(tmp);
+                    RegistryScanner.mUserIgnoreList.Add(item);
 
                     //
                     // remove this from the list as well
