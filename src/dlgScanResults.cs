@@ -1392,14 +1392,14 @@ namespace ALREZO
             // The short hive is expanded to its full root name and joined to the path. For
             // example, a hive of HKLM with path Software\X becomes the full root name followed by
             // \Software\X.
-            string tmp = RegistryScanner.expandHiveString(hive) + @"\" + path;
+            string lastKey = RegistryScanner.expandHiveString(hive) + @"\" + path;
             string key = @"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Applets\Regedit";
 
             try
             {
                 // The value must be written before regedit starts, because regedit reads LastKey
                 // on launch.
-                Microsoft.Win32.Registry.SetValue(key, "LastKey", tmp);
+                Microsoft.Win32.Registry.SetValue(key, "LastKey", lastKey);
                 Process.Start("regedit.exe");
             }
             catch (Exception ex)
