@@ -331,7 +331,7 @@ namespace ALREZO
             // Uses frmMain's scanning form rather than mFrmScanning. The two are expected to be
             // the same instance.
             f.setScanningForm(form.mFrmScanScanning);
-            f.setResultType(0);
+            f.setResultType((int)dlgScanResults.ENUM_RESULTS_TYPE.RESULTS_REGISTRY);
             f.ShowDialog();
 
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - lnkRegistryResults_LinkClicked() ended");
@@ -345,7 +345,7 @@ namespace ALREZO
             dlgScanResults f = new dlgScanResults();
             f.setMainForm(((frmMain)this.Parent.Parent));
             f.setScanningForm(form.mFrmScanScanning);
-            f.setResultType(1);
+            f.setResultType((int)dlgScanResults.ENUM_RESULTS_TYPE.RESULTS_JUNK);
             f.ShowDialog();
 
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - linkLabel1_LinkClicked() ended");
@@ -359,7 +359,7 @@ namespace ALREZO
             dlgScanResults f = new dlgScanResults();
             f.setMainForm(((frmMain)this.Parent.Parent));
             f.setScanningForm(form.mFrmScanScanning);
-            f.setResultType(2);
+            f.setResultType((int)dlgScanResults.ENUM_RESULTS_TYPE.RESULTS_INTERNET);
             f.ShowDialog();
 
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - lnkInternetResults_LinkClicked() ended");
