@@ -458,22 +458,22 @@ namespace ALREZO
         }
 
         /// <summary>
-        /// Locks the panel while fixing when flag is false. The progress bar is visible exactly
+        /// Locks the panel while fixing when enabled is false. The progress bar is visible exactly
         /// when the controls are disabled.
         /// </summary>
-        private void toggleControls(bool flag)
+        private void toggleControls(bool enabled)
         {
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - toggleControls() started");
 
-            btnCleanAll.Enabled = flag;
-            lnkInternetResults.Enabled = flag;
-            lnkRegistryResults.Enabled = flag;
-            lnkJunkResults.Enabled = flag;
-            btnBack.Enabled = flag;
+            btnCleanAll.Enabled = enabled;
+            lnkInternetResults.Enabled = enabled;
+            lnkRegistryResults.Enabled = enabled;
+            lnkJunkResults.Enabled = enabled;
+            btnBack.Enabled = enabled;
 
-            prgFixing.Visible = !flag;
+            prgFixing.Visible = !enabled;
 
-            ((frmMain)this.Parent.Parent).toggleCloseFlag(flag);
+            ((frmMain)this.Parent.Parent).toggleCloseFlag(enabled);
 
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - toggleControls() ended");
         }
