@@ -746,7 +746,7 @@ namespace ALREZO
                 await System.Threading.Tasks.Task.Run(() =>
                 {
                     List<INTERNETDATA> errors = null;
-                    List<KEYDATA> cookieErrors = null;
+                    List<KEYDATA> registryKeys = null;
 
                     errors = mFrmScanning.mIECache;
                     if (errors != null)
@@ -754,12 +754,12 @@ namespace ALREZO
                         InternetCleaner.fixErrors(errors, "IE Cache");
                     }
 
-                    cookieErrors = mFrmScanning.mIEAutocomplete;
-                    if (cookieErrors != null)
+                    registryKeys = mFrmScanning.mIEAutocomplete;
+                    if (registryKeys != null)
                     {
                         // Autocomplete entries for this browser are kept as registry keys, so they
                         // go through RegistryScanner rather than InternetCleaner.
-                        RegistryScanner.fixErrors(cookieErrors, "IE Autocomplete");
+                        RegistryScanner.fixErrors(registryKeys, "IE Autocomplete");
                     }
 
                     errors = mFrmScanning.mIECookies;
