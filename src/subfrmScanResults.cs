@@ -125,7 +125,7 @@ namespace ALREZO
         {
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - btnBack_Click() started");
 
-            frmMain form = ((frmMain)this.Parent.Parent);
+            frmMain form = (frmMain)this.Parent.Parent;
             form.hideCurrentPanel();
             form.showScanStartPanel();
 
@@ -310,7 +310,7 @@ namespace ALREZO
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - btnBack_Click_1() started");
 
             lblDownloadMsg.Focus();
-            frmMain form = ((frmMain)this.Parent.Parent);
+            frmMain form = (frmMain)this.Parent.Parent;
             form.hideCurrentPanel();
             form.showHomePanel();
 
@@ -325,9 +325,9 @@ namespace ALREZO
         {
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - lnkRegistryResults_LinkClicked() started");
 
-            frmMain form = ((frmMain)this.Parent.Parent);
+            frmMain form = (frmMain)this.Parent.Parent;
             dlgScanResults f = new dlgScanResults();
-            f.setMainForm(((frmMain)this.Parent.Parent));
+            f.setMainForm((frmMain)this.Parent.Parent);
             // Uses frmMain's scanning form rather than mFrmScanning. The two are expected to be
             // the same instance.
             f.setScanningForm(form.mFrmScanScanning);
@@ -341,9 +341,9 @@ namespace ALREZO
         {
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - linkLabel1_LinkClicked() started");
 
-            frmMain form = ((frmMain)this.Parent.Parent);
+            frmMain form = (frmMain)this.Parent.Parent;
             dlgScanResults f = new dlgScanResults();
-            f.setMainForm(((frmMain)this.Parent.Parent));
+            f.setMainForm((frmMain)this.Parent.Parent);
             f.setScanningForm(form.mFrmScanScanning);
             f.setResultType((int)dlgScanResults.ENUM_RESULTS_TYPE.RESULTS_JUNK);
             f.ShowDialog();
@@ -355,9 +355,9 @@ namespace ALREZO
         {
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - lnkInternetResults_LinkClicked() started");
 
-            frmMain form = ((frmMain)this.Parent.Parent);
+            frmMain form = (frmMain)this.Parent.Parent;
             dlgScanResults f = new dlgScanResults();
-            f.setMainForm(((frmMain)this.Parent.Parent));
+            f.setMainForm((frmMain)this.Parent.Parent);
             f.setScanningForm(form.mFrmScanScanning);
             f.setResultType((int)dlgScanResults.ENUM_RESULTS_TYPE.RESULTS_INTERNET);
             f.ShowDialog();
@@ -863,7 +863,7 @@ namespace ALREZO
             f.init(mRegistryErrors.ToString(), mJunkErrors.ToString(), mInternetErrors.ToString());
             f.ShowDialog();
 
-            frmMain form = ((frmMain)this.Parent.Parent);
+            frmMain form = (frmMain)this.Parent.Parent;
             form.hideCurrentPanel();
             form.showHomePanel();
 
