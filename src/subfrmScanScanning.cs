@@ -132,7 +132,7 @@ namespace ALREZO
         private void showResultsScreen()
         {
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanScanning - showResultsScreen() started");
-            frmMain frm = ((frmMain)Parent.Parent);
+            frmMain frm = (frmMain)Parent.Parent;
             frm.hideCurrentPanel();
             frm.showScanResultsPanel();
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanScanning - showResultsScreen() ended");
@@ -336,7 +336,7 @@ namespace ALREZO
         private void toggleControls(bool enabled)
         {
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanScanning - toggleControls() started");
-            frmMain frm = ((frmMain)Parent.Parent);
+            frmMain frm = (frmMain)Parent.Parent;
             frm.toggleCloseFlag(enabled);
             frm.toggleLB(enabled);
 
@@ -1018,7 +1018,7 @@ namespace ALREZO
                     this.BeginInvoke(new Action(() =>
                     {
                         lblScanKey.Text = percent.ToString() + "%";
-                        frmMain frm = ((frmMain)Parent.Parent);
+                        frmMain frm = (frmMain)Parent.Parent;
                         frm.hideCurrentPanel();
                         frm.showScanResultsPanel();
                     }));
