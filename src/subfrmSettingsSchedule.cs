@@ -261,7 +261,7 @@ namespace ALREZO
             {
                 // The task name here has to match the name under which the create calls register
                 // the task, or the delete will not find it.
-                Common.deleteTask("PCOP22");
+                Common.deleteTask(Common.TASK_NAME);
             }
             else if(rbFreqOnce.Checked)
             {
