@@ -34,17 +34,17 @@ namespace ALREZO
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger.logInfo("subfrmSettingsSchedule -rbFreqNone_CheckedChanged() ended");
         }
         
-        private void toggleOnce(bool flag)
+        private void toggleOnce(bool visible)
         {
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger.logInfo("subfrmSettingsSchedule -toggleOnce() started " );
-            panOnce.Visible = flag;
+            panOnce.Visible = visible;
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger.logInfo("subfrmSettingsSchedule -toggleOnce() ended " );
         }
 
-        private void toggleWeekly(bool flag)
+        private void toggleWeekly(bool visible)
         {
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger.logInfo("subfrmSettingsSchedule -toggleWeekly() started " );
-            panWeekly.Visible = flag;
+            panWeekly.Visible = visible;
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger.logInfo("subfrmSettingsSchedule -toggleWeekly() ended");
         }
 
