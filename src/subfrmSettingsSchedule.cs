@@ -118,13 +118,11 @@ namespace ALREZO
                     // This must use the exact format that saveData writes. ParseExact throws
                     // FormatException on any other shape. With a null provider it parses using the
                     // current culture.
-                    DateTime _tmpDate = System.DateTime.ParseExact(_taskInfo.date, "yyyy-MM-dd", null);
-                    dtOnce.Value = _tmpDate;
+                    dtOnce.Value = System.DateTime.ParseExact(_taskInfo.date, "yyyy-MM-dd", null);
 
                     // The time is parsed only when a date is present. A stored date with a null or
                     // empty time makes ParseExact throw.
-                    DateTime _tmpTime = System.DateTime.ParseExact(_taskInfo.time, "HH:mm", null);
-                    tmOnce.Value = _tmpTime;
+                    tmOnce.Value = System.DateTime.ParseExact(_taskInfo.time, "HH:mm", null);
                 }
             }
             else if (_taskInfo.type == "2")
@@ -132,8 +130,7 @@ namespace ALREZO
                 rbFreqWeekly.Checked = true;
                 if (_taskInfo.weekTime != null && _taskInfo.weekTime != "")
                 {
-                    DateTime _tmpWeekTime = System.DateTime.ParseExact(_taskInfo.weekTime, "HH:mm", null);
-                    timWeekly.Value = _tmpWeekTime;
+                    timWeekly.Value = System.DateTime.ParseExact(_taskInfo.weekTime, "HH:mm", null);
                 }
 
                 // Any stored value other than "1", including null, leaves the box unchecked.
