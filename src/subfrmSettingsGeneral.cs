@@ -194,8 +194,8 @@ namespace ALREZO
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger.flush();
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger.close();
 
-            string mSourceFolder = Common.getDownloadsFolder();
-            string[] files = System.IO.Directory.GetFiles( mSourceFolder, "PCCleanerLog-*.log");
+            string sourceFolder = Common.getDownloadsFolder();
+            string[] files = System.IO.Directory.GetFiles( sourceFolder, "PCCleanerLog-*.log");
 
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger = new XLogger(Common.getLogFileName());
 
@@ -205,7 +205,7 @@ namespace ALREZO
                 return;
             }
 
-            string fn = mSourceFolder + "\\" + "PCCleanerLogs.zip";
+            string fn = sourceFolder + "\\" + "PCCleanerLogs.zip";
             // Any existing archive is deleted first, so the zip holds only the logs found now.
             if (File.Exists(fn)) {
                 File.Delete(fn);
