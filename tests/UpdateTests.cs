@@ -20,7 +20,7 @@ namespace ALREZO.Tests
             {
                 List<string> texts = new List<string>();
                 Timer answer = Harness.AnswerMessageBoxes("Yes", texts);
-                using (StandInServer server = new StandInServer("2.0.1.7"))
+                using (StandInServer server = new StandInServer(Common.APP_VERSION))
                 {
                     frmMain main = Harness.StartMain("");
                     Harness.PumpUntil(() => server.Served("/vercheck.asp"));
