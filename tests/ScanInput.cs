@@ -75,8 +75,7 @@ namespace ALREZO.Tests
 
         public static bool KeyExists(RegistryKey hive, string path)
         {
-            RegistryKey k = hive.OpenSubKey(path);
-            return k != null;
+            return hive.OpenSubKey(path) != null;
         }
 
         public void Remove()
