@@ -158,15 +158,15 @@ namespace ALREZO
         public static int fileSearchHistory()
         {
             mMainForm.mLogger.logInfo("JunkCleaner - fileSearchHistory() started");
-            int nSubKeyCount = 0;
+            int nValueCount = 0;
             Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\WordWheelQuery");
             if (regKey == null)
                 return 0;
-            nSubKeyCount = regKey.GetValueNames().Length;
+            nValueCount = regKey.GetValueNames().Length;
             regKey.Close();
 
             mMainForm.mLogger.logInfo("JunkCleaner - fileSearchHistory() ended");
-            return nSubKeyCount;
+            return nValueCount;
         }
         public static List<JUNKDATA> getRecycleBin()
         {
@@ -199,15 +199,15 @@ namespace ALREZO
         public static int runCommandHistory()
         {
             mMainForm.mLogger.logInfo("JunkCleaner - runCommandHistory() started");
-            int nSubKeyCount = 0;
+            int nValueCount = 0;
             Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\RunMRU");
             if (regKey == null)
                 return 0;
-            nSubKeyCount = regKey.GetValueNames().Length;
+            nValueCount = regKey.GetValueNames().Length;
             regKey.Close();
 
             mMainForm.mLogger.logInfo("JunkCleaner - runCommandHistory() ended");
-            return nSubKeyCount;
+            return nValueCount;
         }
         public static List<KEYDATA> documentsHistory()
         {
@@ -241,11 +241,11 @@ namespace ALREZO
             string userName = Environment.UserName;
             // Built from the user name under C:\Users, so it assumes profiles live on that drive
             // and folder.
-            string sFile1 = @"C:\Users\" + userName + @"\AppData\Roaming\Microsoft\Windows\Start Menu\Programs";
-            string sFile2 = @"C:\Users\" + userName + @"\AppData\Roaming\Microsoft\Windows\Recent";
+            string startMenuFolder = @"C:\Users\" + userName + @"\AppData\Roaming\Microsoft\Windows\Start Menu\Programs";
+            string recentFolder = @"C:\Users\" + userName + @"\AppData\Roaming\Microsoft\Windows\Recent";
 
-            List<JUNKDATA> files1 = enumerateLNKFiles(sFile1, SECTION_PROGSHORTCUTS);
-            List<JUNKDATA> files2 = enumerateLNKFiles(sFile2, SECTION_PROGSHORTCUTS);
+            List<JUNKDATA> files1 = enumerateLNKFiles(startMenuFolder, SECTION_PROGSHORTCUTS);
+            List<JUNKDATA> files2 = enumerateLNKFiles(recentFolder, SECTION_PROGSHORTCUTS);
 
             // The Recent folder's shortcuts are checked along with the Start Menu's.
             files1.AddRange(files2);
@@ -256,8 +256,8 @@ namespace ALREZO
                 dynamic folder = shell.NameSpace(Path.GetDirectoryName(itemPath));
                 // The shortcut is looked up by file name inside its parent folder's Shell item
                 // list. GetLink then gives the link object whose Target holds the resolved path.
-                dynamic newFile = folder.Items().Item(Path.GetFileName(itemPath));
-                string lnkPath = ((Shell32.ShellLinkObject)newFile.GetLink).Target.Path;
+                dynamic lnkItem = folder.Items().Item(Path.GetFileName(itemPath));
+                string lnkPath = ((Shell32.ShellLinkObject)lnkItem.GetLink).Target.Path;
                 // A target that is neither a file nor a folder is treated as broken, and the
                 // shortcut is listed for deletion. An advertised shortcut has no target path and
                 // is left alone.
@@ -320,9 +320,9 @@ namespace ALREZO
             mMainForm.mLogger.logInfo("JunkCleaner - logFiles() started");
             List<JUNKDATA> files = new List<JUNKDATA>();
             // Expands to the Windows folder plus \Logs, for example C:\Windows\Logs.
-            string sFile = Environment.ExpandEnvironmentVariables("%systemroot%") + @"\Logs";
+            string logsFolder = Environment.ExpandEnvironmentVariables("%systemroot%") + @"\Logs";
 
-            List<JUNKDATA> filesx = enumerateFiles(sFile, SECTION_LOGFILES);
+            List<JUNKDATA> filesx = enumerateFiles(logsFolder, SECTION_LOGFILES);
 
             mMainForm.mLogger.logInfo("JunkCleaner - logFiles() ended");
 
@@ -340,14 +340,14 @@ namespace ALREZO
         {
             mMainForm.mLogger.logInfo("JunkCleaner - tempFolder() started");
             List<JUNKDATA> files = new List<JUNKDATA>();
-            string sFile = Path.GetTempPath();
+            string tempPath = Path.GetTempPath();
             // Drops "\Roaming" from %appdata% to reach AppData. For example,
             // C:\Users\a\AppData\Roaming becomes C:\Users\a\AppData\Local\Temp.
-            string allUsersFolder = Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + @"\Local\Temp";
-            List<JUNKDATA> files0 = enumerateFiles(sFile, SECTION_TEMPFOLDER);
-            if (String.Compare(Path.GetFullPath(allUsersFolder.Replace('\\', Path.DirectorySeparatorChar)).TrimEnd(Path.DirectorySeparatorChar), Path.GetFullPath(sFile).TrimEnd(Path.DirectorySeparatorChar), true) != 0)
+            string localTempFolder = Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + @"\Local\Temp";
+            List<JUNKDATA> files0 = enumerateFiles(tempPath, SECTION_TEMPFOLDER);
+            if (String.Compare(Path.GetFullPath(localTempFolder.Replace('\\', Path.DirectorySeparatorChar)).TrimEnd(Path.DirectorySeparatorChar), Path.GetFullPath(tempPath).TrimEnd(Path.DirectorySeparatorChar), true) != 0)
             {
-                List<JUNKDATA> files1 = enumerateFiles(allUsersFolder, SECTION_TEMPFOLDER);
+                List<JUNKDATA> files1 = enumerateFiles(localTempFolder, SECTION_TEMPFOLDER);
                 files0.AddRange(files1);
             }
             mMainForm.mLogger.logInfo("JunkCleaner - tempFolder() ended");
@@ -363,9 +363,9 @@ namespace ALREZO
             List<JUNKDATA> files = new List<JUNKDATA>();
             // Same derivation without "Local". For example, C:\Users\a\AppData\Roaming becomes
             // C:\Users\a\AppData\Temp.
-            string allUsersFolder = Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + @"\Temp";
+            string appDataTempFolder = Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + @"\Temp";
 
-            List<JUNKDATA> filesx = enumerateFiles(allUsersFolder, SECTION_DOWNLOADSTEMPFOLDER);
+            List<JUNKDATA> filesx = enumerateFiles(appDataTempFolder, SECTION_DOWNLOADSTEMPFOLDER);
             mMainForm.mLogger.logInfo("JunkCleaner - downloadsTempFolder() ended");
 
             return filesx;
@@ -398,7 +398,7 @@ namespace ALREZO
 
             foreach (JUNKDATA elem in lstErrors)
             {
-                string path = (elem).path;
+                string path = elem.path;
                 if (System.IO.File.Exists(path))
                 {
                     try

@@ -272,8 +272,7 @@ namespace ALREZO
             {
                 // Recursion is depth-first, so each key's values come before the values of its
                 // subkeys.
-                String sKey = path + "\\" + s;
-                enumerateKeys(key, sKey, ref lstData);
+                enumerateKeys(key, path + "\\" + s, ref lstData);
             }
         }
 
@@ -345,8 +344,7 @@ namespace ALREZO
             pKey.Close();
             foreach (String s in arrSubKeyNames)
             {
-                String sKey = path == "" ? s : path + "\\" + s;
-                enumerateKeysForDeepScan(key, sKey, ref lstData, skipMicrosoft);
+                enumerateKeysForDeepScan(key, path == "" ? s : path + "\\" + s, ref lstData, skipMicrosoft);
             }
         }
 
@@ -470,15 +468,15 @@ namespace ALREZO
                 catch (Exception) { continue; }
                 if (pKey != null)
                 {
-                    Boolean cond1 = false;
+                    Boolean error = false;
                     if (pKey.GetSubKeyNames().Length == 0)
                     {
-                        cond1 = true;
+                        error = true;
                     }
                     else
                     {
-                        Boolean cond2 = false;
-                        Boolean cond3 = false;
+                        Boolean noOpenWithProgIds = false;
+                        Boolean noOpenWithList = false;
                         if (pKey != null)
                         {
                             pKey.Close();
@@ -487,17 +485,17 @@ namespace ALREZO
                         {
                             pKey = key.OpenSubKey(path + "\\" + s + "\\OpenWithList");
                         }
-                        catch (Exception) { cond3 = true; }
-                        if (cond3 == false && pKey != null)
+                        catch (Exception) { noOpenWithList = true; }
+                        if (noOpenWithList == false && pKey != null)
                         {
                             if (pKey.GetValueNames().Length == 0)
                             {
-                                cond3 = true;
+                                noOpenWithList = true;
                             }
                         }
                         else
                         {
-                            cond3 = true;
+                            noOpenWithList = true;
                         }
                         if (pKey != null)
                         {
@@ -507,27 +505,27 @@ namespace ALREZO
                         {
                             pKey = key.OpenSubKey(path + "\\" + s + "\\OpenWithProgIds");
                         }
-                        catch (Exception) { cond2 = true; }
+                        catch (Exception) { noOpenWithProgIds = true; }
 
-                        if (cond2 == false && pKey != null)
+                        if (noOpenWithProgIds == false && pKey != null)
                         {
                             if (pKey.GetValueNames().Length == 0)
                             {
-                                cond2 = true;
+                                noOpenWithProgIds = true;
                             }
                         }
                         else
                         {
-                            cond2 = true;
+                            noOpenWithProgIds = true;
                         }
 
-                        if (cond2 == true && cond3 == true)
+                        if (noOpenWithProgIds == true && noOpenWithList == true)
                         {
-                            cond1 = true;
+                            error = true;
                         }
                     }
 
-                    if (cond1 == true)
+                    if (error == true)
                     {
                         KEYDATA item = new KEYDATA();
                         item.hive = key;
@@ -929,8 +927,7 @@ namespace ALREZO
                             {
                                 if (subVendor != "Windows" && subVendor != "Windows NT")
                                 {
-                                    String path2 = path + "\\" + subVendor;
-                                    enumerateKeys(HKLM, path2, ref lstData);
+                                    enumerateKeys(HKLM, path + "\\" + subVendor, ref lstData);
                                 }
                             }
                         }
@@ -1282,8 +1279,7 @@ namespace ALREZO
                         try
                         {
                             // Only the value named by keyname is removed; the key itself stays.
-                            String basePath = item.path;
-                            RegistryKey pKey = item.hive.OpenSubKey(basePath, true);
+                            RegistryKey pKey = item.hive.OpenSubKey(item.path, true);
                             if (pKey != null)
                             {
                                 pKey.DeleteValue(item.keyname);
@@ -1305,8 +1301,7 @@ namespace ALREZO
                     {
                         try
                         {
-                            String basePath = item.path;
-                            RegistryKey pKey = item.hive.OpenSubKey(basePath, true);
+                            RegistryKey pKey = item.hive.OpenSubKey(item.path, true);
                             if (pKey != null)
                             {
                                 pKey.DeleteValue(item.keyname);
@@ -1354,8 +1349,7 @@ namespace ALREZO
                     {
                         try
                         {
-                            String basePath = item.path;
-                            RegistryKey pKey = item.hive.OpenSubKey(basePath, true);
+                            RegistryKey pKey = item.hive.OpenSubKey(item.path, true);
                             if (pKey != null)
                             {
                                 pKey.DeleteValue(item.keyname);
@@ -1378,8 +1372,7 @@ namespace ALREZO
                     {
                         try
                         {
-                            String basePath = item.path;
-                            RegistryKey pKey = item.hive.OpenSubKey(basePath, true);
+                            RegistryKey pKey = item.hive.OpenSubKey(item.path, true);
                             if (pKey != null)
                             {
                                 pKey.DeleteValue(item.keyname);
@@ -1401,8 +1394,7 @@ namespace ALREZO
                     {
                         try
                         {
-                            String basePath = item.path;
-                            RegistryKey pKey = item.hive.OpenSubKey(basePath, true);
+                            RegistryKey pKey = item.hive.OpenSubKey(item.path, true);
                             if (pKey != null)
                             {
                                 pKey.DeleteValue(item.keyname);

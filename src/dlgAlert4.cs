@@ -45,15 +45,14 @@ namespace ALREZO
 
 		private void dlgAlert4_Load(object sender, EventArgs e)
 		{
-			Rectangle bounds = Screen.PrimaryScreen.Bounds;
-			int num = bounds.Width - base.Size.Width;
-			int num2 = Screen.PrimaryScreen.WorkingArea.Bottom - base.Height;
-			base.Location = new Point(num, num2);
+			Rectangle screenSize = Screen.PrimaryScreen.Bounds;
+			int x = screenSize.Width - base.Size.Width;
+			int y = Screen.PrimaryScreen.WorkingArea.Bottom - base.Height;
+			base.Location = new Point(x, y);
 		}
 		public void init(string count)
 		{
-			string message = "PC Cleaner Pro has found "+ count + " Issues on your System in the last scan performed. It is recommended to fix these issues to improve your computer performance.";
-			this.lblMessage.Text = message;
+			this.lblMessage.Text = "PC Cleaner Pro has found "+ count + " Issues on your System in the last scan performed. It is recommended to fix these issues to improve your computer performance.";
 		}
 
 		private void btnGo_Click(object sender, EventArgs e)

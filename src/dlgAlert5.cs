@@ -32,16 +32,15 @@ namespace ALREZO
 
 		private void dlgAlert5_Load(object sender, EventArgs e)
 		{
-			Rectangle bounds = Screen.PrimaryScreen.Bounds;
-			int x = bounds.Width - base.Size.Width;
-			int num = Screen.PrimaryScreen.WorkingArea.Bottom - base.Height;
-			base.Location = new Point(x, num);
+			Rectangle screenSize = Screen.PrimaryScreen.Bounds;
+			int x = screenSize.Width - base.Size.Width;
+			int y = Screen.PrimaryScreen.WorkingArea.Bottom - base.Height;
+			base.Location = new Point(x, y);
 		}
 
 		public void init(string count)
         {
-			string message = "It's been " + count + " days since you used your PC Cleaner Pro to clear your device’s junk.";
-			lblMessage.Text = message;
+			lblMessage.Text = "It's been " + count + " days since you used your PC Cleaner Pro to clear your device’s junk.";
 		}
 
 		private void imageClose_Click(object sender, EventArgs e)

@@ -113,14 +113,14 @@ namespace ALREZO
         /// and both paging buttons are disabled. Passing true reverses this for the close
         /// controls; the paging buttons are set by the load's own queued update.
         /// </summary>
-        public void toggleControls(bool flag)
+        public void toggleControls(bool enabled)
         {
             mMainForm.mLogger.logInfo($"dlgScanResults - toggleControls() started");
-            progress.Visible = !flag;
-            btnClose.Enabled = flag;
-            imageClose.Enabled = flag;
-            btnNext.Enabled &= flag;
-            btnPrev.Enabled &= flag;
+            progress.Visible = !enabled;
+            btnClose.Enabled = enabled;
+            imageClose.Enabled = enabled;
+            btnNext.Enabled &= enabled;
+            btnPrev.Enabled &= enabled;
             mMainForm.mLogger.logInfo($"dlgScanResults - toggleControls() ended");
         }
 
@@ -1363,15 +1363,15 @@ namespace ALREZO
 
                     // The ignore entry is rebuilt from the grid text. The hive is turned back from
                     // its short form, and section is left empty whatever scansection held.
-                    KEYDATA tmp = default(KEYDATA);
-                    tmp.hive = RegistryScanner.shortStringToHive(hive);
-                    tmp.path = path;
-                    tmp.keyname = keyname;
-                    tmp.keyvalue = keyvalue;
-                    tmp.section = "";
+                    KEYDATA item = default(KEYDATA);
+                    item.hive = RegistryScanner.shortStringToHive(hive);
+                    item.path = path;
+                    item.keyname = keyname;
+                    item.keyvalue = keyvalue;
+                    item.section = "";
                     // The entry goes into the static ignore list shared through RegistryScanner.
                     // It is written to disk when the dialog closes.
-                    RegistryScanner.mUserIgnoreList.Add(tmp);
+                    RegistryScanner.mUserIgnoreList.Add(item);
 
                     //
                     // remove this from the list as well
@@ -1392,14 +1392,14 @@ namespace ALREZO
             // The short hive is expanded to its full root name and joined to the path. For
             // example, a hive of HKLM with path Software\X becomes the full root name followed by
             // \Software\X.
-            string tmp = RegistryScanner.expandHiveString(hive) + @"\" + path;
+            string lastKey = RegistryScanner.expandHiveString(hive) + @"\" + path;
             string key = @"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Applets\Regedit";
 
             try
             {
                 // The value must be written before regedit starts, because regedit reads LastKey
                 // on launch.
-                Microsoft.Win32.Registry.SetValue(key, "LastKey", tmp);
+                Microsoft.Win32.Registry.SetValue(key, "LastKey", lastKey);
                 Process.Start("regedit.exe");
             }
             catch (Exception ex)

@@ -79,7 +79,7 @@ namespace ALREZO
         {
             mLogger.logInfo("frmMain - init() started");
 
-            lblVersion.Text = "VER 2.0.1.7";
+            lblVersion.Text = "VER " + Common.APP_VERSION;
             contextMenuStrip1.ForeColor = Color.White;
             contextMenuStrip1.BackColor = Color.FromArgb(58, 121, 184);
             this.notifyIcon1.ContextMenuStrip = contextMenuStrip1;
@@ -606,14 +606,12 @@ namespace ALREZO
                 Common.createTaskForStartupWithDelay(20, Common.TASK_NAME_ALERT2, "-randomalert");
 
                 string startdate = DateTime.Now.AddMinutes(5).ToString("yyyy-MM-dd");
-                DateTime sfor = DateTime.Now.AddMinutes(5);
-                string starttime = sfor.ToString("HH:mm");
+                string starttime = DateTime.Now.AddMinutes(5).ToString("HH:mm");
 
                 Common.createTaskOnceWithParams(startdate, starttime, "PCOP Alert 1 Once Only", "-randomalert");
 
                 string startdate2 = DateTime.Now.AddMinutes(20).ToString("yyyy-MM-dd");
-                DateTime sfor2 = DateTime.Now.AddMinutes(20);
-                string starttime2 = sfor2.ToString("HH:mm");
+                string starttime2 = DateTime.Now.AddMinutes(20).ToString("HH:mm");
 
                 Common.createTaskOnceWithParams(startdate2, starttime2, "PCOP Alert 2 Once Only", "-randomalert");
 
@@ -739,7 +737,7 @@ namespace ALREZO
                     String serverVersion = arrLine2[1];
                     downloadURL = arrLine3[3];
 
-                    Version thisVersionCode = new Version("2.0.1.7");
+                    Version thisVersionCode = new Version(Common.APP_VERSION);
                     Version serverVersionCode = new Version(serverVersion);
 
                     if (serverVersionCode > thisVersionCode)
@@ -856,7 +854,7 @@ namespace ALREZO
             int days = 0;
             if (dTimeSpan.TotalDays > 0.1)
             {
-                days = ((int)dTimeSpan.TotalDays);
+                days = (int)dTimeSpan.TotalDays;
             }
 
             newAlert.init(days.ToString());

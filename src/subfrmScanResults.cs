@@ -125,7 +125,7 @@ namespace ALREZO
         {
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - btnBack_Click() started");
 
-            frmMain form = ((frmMain)this.Parent.Parent);
+            frmMain form = (frmMain)this.Parent.Parent;
             form.hideCurrentPanel();
             form.showScanStartPanel();
 
@@ -310,7 +310,7 @@ namespace ALREZO
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - btnBack_Click_1() started");
 
             lblDownloadMsg.Focus();
-            frmMain form = ((frmMain)this.Parent.Parent);
+            frmMain form = (frmMain)this.Parent.Parent;
             form.hideCurrentPanel();
             form.showHomePanel();
 
@@ -325,13 +325,13 @@ namespace ALREZO
         {
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - lnkRegistryResults_LinkClicked() started");
 
-            frmMain form = ((frmMain)this.Parent.Parent);
+            frmMain form = (frmMain)this.Parent.Parent;
             dlgScanResults f = new dlgScanResults();
-            f.setMainForm(((frmMain)this.Parent.Parent));
+            f.setMainForm((frmMain)this.Parent.Parent);
             // Uses frmMain's scanning form rather than mFrmScanning. The two are expected to be
             // the same instance.
             f.setScanningForm(form.mFrmScanScanning);
-            f.setResultType(0);
+            f.setResultType((int)dlgScanResults.ENUM_RESULTS_TYPE.RESULTS_REGISTRY);
             f.ShowDialog();
 
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - lnkRegistryResults_LinkClicked() ended");
@@ -341,11 +341,11 @@ namespace ALREZO
         {
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - linkLabel1_LinkClicked() started");
 
-            frmMain form = ((frmMain)this.Parent.Parent);
+            frmMain form = (frmMain)this.Parent.Parent;
             dlgScanResults f = new dlgScanResults();
-            f.setMainForm(((frmMain)this.Parent.Parent));
+            f.setMainForm((frmMain)this.Parent.Parent);
             f.setScanningForm(form.mFrmScanScanning);
-            f.setResultType(1);
+            f.setResultType((int)dlgScanResults.ENUM_RESULTS_TYPE.RESULTS_JUNK);
             f.ShowDialog();
 
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - linkLabel1_LinkClicked() ended");
@@ -355,11 +355,11 @@ namespace ALREZO
         {
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - lnkInternetResults_LinkClicked() started");
 
-            frmMain form = ((frmMain)this.Parent.Parent);
+            frmMain form = (frmMain)this.Parent.Parent;
             dlgScanResults f = new dlgScanResults();
-            f.setMainForm(((frmMain)this.Parent.Parent));
+            f.setMainForm((frmMain)this.Parent.Parent);
             f.setScanningForm(form.mFrmScanScanning);
-            f.setResultType(2);
+            f.setResultType((int)dlgScanResults.ENUM_RESULTS_TYPE.RESULTS_INTERNET);
             f.ShowDialog();
 
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - lnkInternetResults_LinkClicked() ended");
@@ -458,22 +458,22 @@ namespace ALREZO
         }
 
         /// <summary>
-        /// Locks the panel while fixing when flag is false. The progress bar is visible exactly
+        /// Locks the panel while fixing when enabled is false. The progress bar is visible exactly
         /// when the controls are disabled.
         /// </summary>
-        private void toggleControls(bool flag)
+        private void toggleControls(bool enabled)
         {
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - toggleControls() started");
 
-            btnCleanAll.Enabled = flag;
-            lnkInternetResults.Enabled = flag;
-            lnkRegistryResults.Enabled = flag;
-            lnkJunkResults.Enabled = flag;
-            btnBack.Enabled = flag;
+            btnCleanAll.Enabled = enabled;
+            lnkInternetResults.Enabled = enabled;
+            lnkRegistryResults.Enabled = enabled;
+            lnkJunkResults.Enabled = enabled;
+            btnBack.Enabled = enabled;
 
-            prgFixing.Visible = !flag;
+            prgFixing.Visible = !enabled;
 
-            ((frmMain)this.Parent.Parent).toggleCloseFlag(flag);
+            ((frmMain)this.Parent.Parent).toggleCloseFlag(enabled);
 
             ((frmMain)Parent.Parent).mLogger.logInfo("subfrmScanResults - toggleControls() ended");
         }
@@ -746,7 +746,7 @@ namespace ALREZO
                 await System.Threading.Tasks.Task.Run(() =>
                 {
                     List<INTERNETDATA> errors = null;
-                    List<KEYDATA> cookieErrors = null;
+                    List<KEYDATA> registryKeys = null;
 
                     errors = mFrmScanning.mIECache;
                     if (errors != null)
@@ -754,12 +754,12 @@ namespace ALREZO
                         InternetCleaner.fixErrors(errors, "IE Cache");
                     }
 
-                    cookieErrors = mFrmScanning.mIEAutocomplete;
-                    if (cookieErrors != null)
+                    registryKeys = mFrmScanning.mIEAutocomplete;
+                    if (registryKeys != null)
                     {
                         // Autocomplete entries for this browser are kept as registry keys, so they
                         // go through RegistryScanner rather than InternetCleaner.
-                        RegistryScanner.fixErrors(cookieErrors, "IE Autocomplete");
+                        RegistryScanner.fixErrors(registryKeys, "IE Autocomplete");
                     }
 
                     errors = mFrmScanning.mIECookies;
@@ -863,7 +863,7 @@ namespace ALREZO
             f.init(mRegistryErrors.ToString(), mJunkErrors.ToString(), mInternetErrors.ToString());
             f.ShowDialog();
 
-            frmMain form = ((frmMain)this.Parent.Parent);
+            frmMain form = (frmMain)this.Parent.Parent;
             form.hideCurrentPanel();
             form.showHomePanel();
 

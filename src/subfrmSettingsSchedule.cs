@@ -34,17 +34,17 @@ namespace ALREZO
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger.logInfo("subfrmSettingsSchedule -rbFreqNone_CheckedChanged() ended");
         }
         
-        private void toggleOnce(bool flag)
+        private void toggleOnce(bool visible)
         {
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger.logInfo("subfrmSettingsSchedule -toggleOnce() started " );
-            panOnce.Visible = flag;
+            panOnce.Visible = visible;
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger.logInfo("subfrmSettingsSchedule -toggleOnce() ended " );
         }
 
-        private void toggleWeekly(bool flag)
+        private void toggleWeekly(bool visible)
         {
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger.logInfo("subfrmSettingsSchedule -toggleWeekly() started " );
-            panWeekly.Visible = flag;
+            panWeekly.Visible = visible;
             ((frmMain)this.Parent.Parent.Parent.Parent).mLogger.logInfo("subfrmSettingsSchedule -toggleWeekly() ended");
         }
 
@@ -118,13 +118,11 @@ namespace ALREZO
                     // This must use the exact format that saveData writes. ParseExact throws
                     // FormatException on any other shape. With a null provider it parses using the
                     // current culture.
-                    DateTime _tmpDate = System.DateTime.ParseExact(_taskInfo.date, "yyyy-MM-dd", null);
-                    dtOnce.Value = _tmpDate;
+                    dtOnce.Value = System.DateTime.ParseExact(_taskInfo.date, "yyyy-MM-dd", null);
 
                     // The time is parsed only when a date is present. A stored date with a null or
                     // empty time makes ParseExact throw.
-                    DateTime _tmpTime = System.DateTime.ParseExact(_taskInfo.time, "HH:mm", null);
-                    tmOnce.Value = _tmpTime;
+                    tmOnce.Value = System.DateTime.ParseExact(_taskInfo.time, "HH:mm", null);
                 }
             }
             else if (_taskInfo.type == "2")
@@ -132,8 +130,7 @@ namespace ALREZO
                 rbFreqWeekly.Checked = true;
                 if (_taskInfo.weekTime != null && _taskInfo.weekTime != "")
                 {
-                    DateTime _tmpWeekTime = System.DateTime.ParseExact(_taskInfo.weekTime, "HH:mm", null);
-                    timWeekly.Value = _tmpWeekTime;
+                    timWeekly.Value = System.DateTime.ParseExact(_taskInfo.weekTime, "HH:mm", null);
                 }
 
                 // Any stored value other than "1", including null, leaves the box unchecked.
@@ -261,7 +258,7 @@ namespace ALREZO
             {
                 // The task name here has to match the name under which the create calls register
                 // the task, or the delete will not find it.
-                Common.deleteTask("PCOP22");
+                Common.deleteTask(Common.TASK_NAME);
             }
             else if(rbFreqOnce.Checked)
             {
