@@ -11,9 +11,6 @@ using System.Management;
 using System.Runtime.InteropServices;
 using System.Runtime;
 using Shell32;
-using System;
-using System.Collections.Generic;
-using System.Linq;
 
 
 namespace ALREZO
@@ -529,7 +526,6 @@ namespace ALREZO
 
             mMainForm.mLogger.logInfo("InternetCleaner - ffCache() started");
 
-            List<ALREZO.INTERNETDATA> errors = new List<ALREZO.INTERNETDATA>();
 
             List<ALREZO.INTERNETDATA> files = InternetCleaner.enumerateFilesForFFCache(Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming","") + "\\Local\\Mozilla\\Firefox\\Profiles", SECTION_FFCACHE,1);
           
@@ -548,7 +544,6 @@ namespace ALREZO
 
             mMainForm.mLogger.logInfo("InternetCleaner - ffAutoComplete() started");
 
-            List<ALREZO.INTERNETDATA> errors = new List<ALREZO.INTERNETDATA>();
 
             List<ALREZO.INTERNETDATA> files = InternetCleaner.enumerateFilesForFile(Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + "\\Local\\Mozilla\\Firefox\\Profiles", SECTION_FFAUTOCOMPLETE,"formhistory.sqlite",false);
 
@@ -567,7 +562,6 @@ namespace ALREZO
 
             mMainForm.mLogger.logInfo("InternetCleaner - ffCookies() started");
 
-            List<ALREZO.INTERNETDATA> errors = new List<ALREZO.INTERNETDATA>();
 
             List<ALREZO.INTERNETDATA> files = InternetCleaner.enumerateFilesForFile(Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + "\\Local\\Mozilla\\Firefox\\Profiles", SECTION_FFCOOKIES, "cookies.sqlite", false);
 
@@ -585,7 +579,6 @@ namespace ALREZO
 
             mMainForm.mLogger.logInfo("InternetCleaner - chromeCache() started");
 
-            List<ALREZO.INTERNETDATA> errors = new List<ALREZO.INTERNETDATA>();
 
             List<ALREZO.INTERNETDATA> files = InternetCleaner.enumerateFilesForChromeCache(Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + "\\Local\\Google\\Chrome\\User Data\\Default", SECTION_CHROMECACHE);
 
@@ -604,7 +597,6 @@ namespace ALREZO
 
             mMainForm.mLogger.logInfo("InternetCleaner - chromeCookies() started");
 
-            List<ALREZO.INTERNETDATA> errors = new List<ALREZO.INTERNETDATA>();
 
             // Searching from the Network folder with an exact name picks up only files named
             // "cookies" in that folder. Subfolders are still matched by substring.
@@ -625,7 +617,6 @@ namespace ALREZO
 
             mMainForm.mLogger.logInfo("InternetCleaner - chromeAutoComplete() started");
 
-            List<ALREZO.INTERNETDATA> errors = new List<ALREZO.INTERNETDATA>();
 
             List<ALREZO.INTERNETDATA> files = InternetCleaner.enumerateFilesForFile(Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + "\\Local\\Google\\Chrome\\User Data\\Default", SECTION_CHROMEAUTOCOMPLETE,"Web Data",true);
 
@@ -644,7 +635,6 @@ namespace ALREZO
 
             mMainForm.mLogger.logInfo("InternetCleaner - edgeCache() started");
 
-            List<ALREZO.INTERNETDATA> errors = new List<ALREZO.INTERNETDATA>();
 
             List<ALREZO.INTERNETDATA> files = InternetCleaner.enumerateFiles(Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + "\\Local\\Microsoft\\Edge\\User Data\\Default\\Cache", SECTION_EDGECACHE);
 
@@ -663,7 +653,6 @@ namespace ALREZO
 
             mMainForm.mLogger.logInfo("InternetCleaner - edgeAutoComplete() started");
 
-            List<ALREZO.INTERNETDATA> errors = new List<ALREZO.INTERNETDATA>();
 
             List<ALREZO.INTERNETDATA> files = InternetCleaner.enumerateFilesForFile(Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + "\\Local\\Microsoft\\Edge\\User Data\\Default", SECTION_EDGEAUTOCOMPLETE,"Web Data",true);
 
@@ -682,7 +671,6 @@ namespace ALREZO
 
             mMainForm.mLogger.logInfo("InternetCleaner - edgeCookies() started");
 
-            List<ALREZO.INTERNETDATA> errors = new List<ALREZO.INTERNETDATA>();
 
             List<ALREZO.INTERNETDATA> files = InternetCleaner.enumerateFilesForFile(Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + "\\Local\\Microsoft\\Edge\\User Data\\Default", SECTION_EDGECOOKIES,"cookies",true);
 
