@@ -144,8 +144,7 @@ namespace ALREZO
         public static List<JUNKDATA> windowsTempFiles()
         {
             mMainForm.mLogger.logInfo("JunkCleaner - windowsTempFiles() started");
-            List<JUNKDATA> files = new List<JUNKDATA>();
-            files = enumerateFiles(System.IO.Path.GetTempPath(), SECTION_TEMPFILES);
+            List<JUNKDATA> files = enumerateFiles(System.IO.Path.GetTempPath(), SECTION_TEMPFILES);
 
             mMainForm.mLogger.logInfo("JunkCleaner - windowsTempFiles() ended");
 
@@ -318,16 +317,15 @@ namespace ALREZO
         public static List<JUNKDATA> logFiles()
         {
             mMainForm.mLogger.logInfo("JunkCleaner - logFiles() started");
-            List<JUNKDATA> files = new List<JUNKDATA>();
             // Expands to the Windows folder plus \Logs, for example C:\Windows\Logs.
             string logsFolder = Environment.ExpandEnvironmentVariables("%systemroot%") + @"\Logs";
 
-            List<JUNKDATA> filesx = enumerateFiles(logsFolder, SECTION_LOGFILES);
+            List<JUNKDATA> files = enumerateFiles(logsFolder, SECTION_LOGFILES);
 
             mMainForm.mLogger.logInfo("JunkCleaner - logFiles() ended");
 
 
-            return filesx;
+            return files;
         }
         public static void pagingFiles()
         {
@@ -339,7 +337,6 @@ namespace ALREZO
         public static List<JUNKDATA> tempFolder()
         {
             mMainForm.mLogger.logInfo("JunkCleaner - tempFolder() started");
-            List<JUNKDATA> files = new List<JUNKDATA>();
             string tempPath = Path.GetTempPath();
             // Drops "\Roaming" from %appdata% to reach AppData. For example,
             // C:\Users\a\AppData\Roaming becomes C:\Users\a\AppData\Local\Temp.
@@ -360,27 +357,25 @@ namespace ALREZO
         public static List<JUNKDATA> downloadsTempFolder()
         {
             mMainForm.mLogger.logInfo("JunkCleaner - downloadsTempFolder() started");
-            List<JUNKDATA> files = new List<JUNKDATA>();
             // Same derivation without "Local". For example, C:\Users\a\AppData\Roaming becomes
             // C:\Users\a\AppData\Temp.
             string appDataTempFolder = Environment.ExpandEnvironmentVariables("%appdata%").Replace("\\Roaming", "") + @"\Temp";
 
-            List<JUNKDATA> filesx = enumerateFiles(appDataTempFolder, SECTION_DOWNLOADSTEMPFOLDER);
+            List<JUNKDATA> files = enumerateFiles(appDataTempFolder, SECTION_DOWNLOADSTEMPFOLDER);
             mMainForm.mLogger.logInfo("JunkCleaner - downloadsTempFolder() ended");
 
-            return filesx;
+            return files;
         }
         public static List<JUNKDATA> tempWindowsUpdateFolder()
         {
             mMainForm.mLogger.logInfo("JunkCleaner - tempWindowsUpdateFolder() started");
-            List<JUNKDATA> files = new List<JUNKDATA>();
             // Windows Update keeps its downloads under %windir%\SoftwareDistribution\Download.
             string updatePath = Environment.GetEnvironmentVariable("windir") + @"\SoftwareDistribution\Download";
 
-            List<JUNKDATA> filesx = enumerateFiles(updatePath, SECTION_WINDOWSUPDATESTEMPFOLDER);
+            List<JUNKDATA> files = enumerateFiles(updatePath, SECTION_WINDOWSUPDATESTEMPFOLDER);
             mMainForm.mLogger.logInfo("JunkCleaner - tempWindowsUpdateFolder() ended");
 
-            return filesx;
+            return files;
         }
         /// <summary>
         /// Deletes each listed file and returns how many deletions failed. Files that no longer
